@@ -1,0 +1,165 @@
+using Android.OS;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Android.Util;
+using Android.Support.V4.App;
+using PDToolkit.Geometry;
+
+namespace PDToolKit.Calculator
+{
+    public class UomDistanceFragment : Android.Support.V4.App.Fragment, Android.Views.View.IOnKeyListener, Android.Views.View.IOnFocusChangeListener
+    {
+        private const string TAG = "UnitConversionDistance";
+
+        private EditText edtKm;
+        private EditText edtNm;
+        private EditText edtFt;
+        private EditText edtMt;
+        private EditText edtSm;
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            base.OnCreateView(inflater, container, savedInstanceState);
+
+            View view = inflater.Inflate(Resource.Layout.distanceconversions, container, false);
+            edtKm = view.FindViewById<EditText>(Resource.Id.uom_km);
+            edtKm.SetOnKeyListener(this);
+            edtKm.FocusChange += (sender, args) => { OnFocusChange(sender as EditText, args.HasFocus); };
+
+            edtNm = view.FindViewById<EditText>(Resource.Id.uom_nm);
+            edtNm.SetOnKeyListener(this);
+            edtNm.FocusChange += (sender, args) => { OnFocusChange(sender as EditText, args.HasFocus); };
+
+            edtFt = view.FindViewById<EditText>(Resource.Id.uom_ft);
+            edtFt.SetOnKeyListener(this);
+            edtFt.FocusChange += (sender, args) => { OnFocusChange(sender as EditText, args.HasFocus); };
+
+            edtMt = view.FindViewById<EditText>(Resource.Id.uom_mt);
+            edtMt.SetOnKeyListener(this);
+            edtMt.FocusChange += (sender, args) => { OnFocusChange(sender as EditText, args.HasFocus); };
+
+            edtSm = view.FindViewById<EditText>(Resource.Id.uom_sm);
+            edtSm.SetOnKeyListener(this);
+            edtSm.FocusChange += (sender, args) => { OnFocusChange(sender as EditText, args.HasFocus); };
+
+            return view;
+        }
+
+        #region Helper functions
+
+        private bool ControlValidation(EditText edit)
+        {
+            bool result = true;
+
+            try
+            {
+                switch (edit.Tag.ToString())
+                {
+                    case "Numeric":
+                        double num = double.Parse(edit.Text);
+                        break;
+                    default:
+                        Log.Debug(TAG, "Unrecognized EditText Tag:" + edit.Tag.ToString());
+                        result = false;
+                        break;
+                }
+            }
+            catch
+            {
+                edit.SetError("Invalid Input", Resources.GetDrawable(Resource.Drawable.ic_error));
+                result = false;
+            }
+
+            return result;
+        }
+        private void CalculateAll(EditText edit)
+        {
+            HorizontalDistance distance = new HorizontalDistance(edit.Text);
+            if(edit.Id == Resource.Id.uom_ft)
+            {
+                distance.Units = HorizontalUnits.Ft;
+                
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+
+            }
+            else if(edit.Id == Resource.Id.uom_km)
+            {
+                distance.Units = HorizontalUnits.Km;   
+
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+            }
+            else if(edit.Id == Resource.Id.uom_mt)
+            {
+                distance.Units = HorizontalUnits.Mt;
+
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+            }
+            else if(edit.Id == Resource.Id.uom_nm)
+            {
+                distance.Units = HorizontalUnits.Nm;
+
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+            }
+            else if(edit.Id == Resource.Id.uom_sm)
+            {
+                distance.Units = HorizontalUnits.Sm;
+
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+            }
+        }
+        #endregion
+
+        #region IOnKeyListener
+        public bool OnKey(View v, Android.Views.Keycode keyCode, KeyEvent e)
+        {
+            bool handled = false;
+
+            if (e.KeyCode == Keycode.Enter)
+            {
+                EditText edit = v as EditText;
+                if (ControlValidation(edit))
+                {
+                    CalculateAll(edit);
+                }
+                else
+                {
+                    handled = true;
+                }
+
+            }
+            return handled;
+        }
+        #endregion IOnKeyListener
+
+        #region IOnFocusChangeListener
+        public void OnFocusChange(View v, bool hasFocus)
+        {
+            if (hasFocus == false)
+            {
+                EditText edit = v as EditText;
+                if (ControlValidation(edit))
+                {
+                    CalculateAll(edit);
+                }
+            }
+        }
+
+        #endregion IOnFocusChangeListener
+
+    }
+}

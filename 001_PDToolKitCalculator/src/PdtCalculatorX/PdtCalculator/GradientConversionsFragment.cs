@@ -1,0 +1,123 @@
+using System;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using PDToolKit.Calculator.Library;
+using PdtGeometry = PDToolkit.Geometry;
+using PDToolkit.Geometry;
+
+namespace PDToolKit.Calculator
+{
+	public class GradientConversionsFragment : PdtDialogFragment,
+		View.IOnKeyListener, View.IOnFocusChangeListener
+	{
+		private EditText edtPercent;
+		private EditText edtSlopeDegree;
+		private EditText edtSlopeRatio;
+		private EditText edtFtNm;
+		private EditText edtFtKm;
+		private EditText edtMtNm;
+		private EditText edtMtKm;
+
+		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+		{
+			base.OnCreateView(inflater, container, savedInstanceState);
+			View view = inflater.Inflate(Resource.Layout.CalcGradientConversions, container, false);
+
+			edtPercent = view.FindViewById<EditText>(Resource.Id.edtPercent);
+			edtPercent.SetOnKeyListener(this);
+			edtPercent.FocusChange += (sender, args) =>
+			{
+				OnFocusChange(sender as EditText, args.HasFocus);
+			};
+			edtPercent.Tag = GradientConversionUnits.Percent.ToString();
+
+			edtSlopeDegree = view.FindViewById<EditText>(Resource.Id.edtSlopeDegree);
+			edtSlopeDegree.SetOnKeyListener(this);
+			edtSlopeDegree.FocusChange += (sender, args) =>
+			{
+				OnFocusChange(sender as EditText, args.HasFocus);
+			};
+			edtSlopeDegree.Tag = GradientConversionUnits.Degree.ToString();
+
+			edtSlopeRatio = view.FindViewById<EditText>(Resource.Id.edtSlopeRatio);
+			edtSlopeRatio.SetOnKeyListener(this);
+			edtSlopeRatio.FocusChange += (sender, args) =>
+			{
+				OnFocusChange(sender as EditText, args.HasFocus);
+			};
+			edtSlopeRatio.Tag = GradientConversionUnits.Ratio.ToString();
+
+			edtFtNm = view.FindViewById<EditText>(Resource.Id.edtFtNm);
+			edtFtNm.SetOnKeyListener(this);
+			edtFtNm.FocusChange += (sender, args) =>
+			{
+				OnFocusChange(sender as EditText, args.HasFocus);
+			};
+			edtFtNm.Tag = GradientConversionUnits.NmPerFt.ToString();
+
+			edtFtKm = view.FindViewById<EditText>(Resource.Id.edtFtKm);
+			edtFtKm.SetOnKeyListener(this);
+			edtFtKm.FocusChange += (sender, args) =>
+			{
+				OnFocusChange(sender as EditText, args.HasFocus);
+			};
+			edtFtKm.Tag = GradientConversionUnits.KmPerFt.ToString();
+
+			edtMtNm = view.FindViewById<EditText>(Resource.Id.edtMtNm);
+			edtMtNm.SetOnKeyListener(this);
+			edtMtNm.FocusChange += (sender, args) =>
+			{
+				OnFocusChange(sender as EditText, args.HasFocus);
+			};
+			edtMtNm.Tag = GradientConversionUnits.NmPerMt.ToString();
+
+			edtMtKm = view.FindViewById<EditText>(Resource.Id.edtMtKm);
+			edtMtKm.SetOnKeyListener(this);
+			edtMtKm.FocusChange += (sender, args) =>
+			{
+				OnFocusChange(sender as EditText, args.HasFocus);
+			};
+			edtMtKm.Tag = GradientConversionUnits.KmPerMt.ToString();
+
+			return view;
+		}
+
+		private void CalculateAll(EditText edit)
+		{
+			double value = 0.0;
+			if (double.TryParse(edit.Text, out value))
+			{
+				var fromUnits = (GradientConversionUnits)Enum.Parse(typeof(GradientConversionUnits), edit.Tag.ToString());
+				var test = new GradientConversion(value, fromUnits);
+				edtPercent.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Percent).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
+				edtSlopeDegree.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Degree).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
+				edtSlopeRatio.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Ratio).ToString(PdtGeometry.Angle.NumberDecimalDigitsForSeconds);
+				edtFtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.NmPerFt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtFtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.KmPerFt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtMtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.NmPerMt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtMtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.KmPerMt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+			}
+		}
+
+		public bool OnKey(View v, Android.Views.Keycode keyCode, KeyEvent e)
+		{
+			var handled = false;
+			if (e.KeyCode == Keycode.Enter)
+			{
+				EditText edit = v as EditText;
+				CalculateAll(edit);
+			}
+			return handled;
+		}
+
+		public void OnFocusChange(View v, bool hasFocus)
+		{
+			if (!hasFocus)
+			{
+				EditText edit = v as EditText;
+				CalculateAll(edit);
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace PDToolkit.Cad
+{
+    public enum EntityCreationMode
+    {
+        Update,
+        Recreate,
+        Duplicate
+    }
+}

@@ -1,0 +1,10 @@
+using PDToolkit.Geometry;
+
+namespace PDToolkit.Cad
+{
+    public interface IDrawingSettings
+    {
+        double ConvertToDwgUnits(HorizontalDistance distance);
+        double ConvertToDwgUnits(VerticalDistance distance);
+    }
+}

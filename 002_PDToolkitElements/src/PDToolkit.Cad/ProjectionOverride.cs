@@ -1,0 +1,8 @@
+namespace PDToolkit.Cad
+{
+    public enum ProjectionOverride
+    {
+        None,
+        All
+    }
+}

@@ -1,0 +1,9 @@
+namespace PDToolkit.Cad
+{
+    public enum SurfaceXdataIndex
+    {
+        RegApp = 0,
+        Description = 1,
+        StartOfData = 2
+    }
+}

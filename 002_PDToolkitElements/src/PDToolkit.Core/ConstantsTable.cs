@@ -1,0 +1,7 @@
+namespace PDToolkit.Core
+{
+    public enum ConstantsTable
+    {
+        IcaoAnnex5
+    }
+}

@@ -1,0 +1,9 @@
+namespace PDToolkit.Cad
+{
+    public enum GuidXdataIndex
+    {
+        RegApp = 0,
+        UniqueId = 1,
+        StartOfData = 2
+    }
+}

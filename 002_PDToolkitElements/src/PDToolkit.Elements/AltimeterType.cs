@@ -1,0 +1,8 @@
+namespace PDToolkit.Elements
+{
+    public enum AltimeterType
+    {
+        Pressure,
+        Radio
+    }
+}

@@ -1,0 +1,9 @@
+namespace PDToolkit.Elements
+{
+    public enum NavaidType
+    {
+        Dme,
+        Ndb,
+        Vor
+    }
+}

@@ -1,0 +1,11 @@
+namespace PDToolkit.Elements
+{
+    public enum SidType
+    {
+        EngineOut,
+        Conventional,
+        RNAV,
+        FlightManagementSystem,
+        Other
+    }
+}

@@ -1,0 +1,13 @@
+namespace PDToolkit.Elements
+{
+    public enum SignificantPointCentreType
+    {
+        NotSpecified,
+        Dpn,
+        Dme,
+        Mkr,
+        Ndb,
+        Tacan,
+        Vor
+    }
+}

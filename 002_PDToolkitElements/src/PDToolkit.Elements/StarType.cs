@@ -1,0 +1,10 @@
+namespace PDToolkit.Elements
+{
+    public enum StarType
+    {
+        Conventional,
+        RNAV,
+        FlightManagementSystem,
+        Other
+    }
+}

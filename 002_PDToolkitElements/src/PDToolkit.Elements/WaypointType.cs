@@ -1,0 +1,14 @@
+namespace PDToolkit.Elements
+{
+    public enum WaypointType
+    {
+        ArrivalFix,
+        InitialApproachFix,
+        IntermediateApproachFix,
+        FinalApproachFix,
+        OcaOch,
+        StartOfClimb,
+        MissedApproachFix,
+        DepartureFix
+    }
+}

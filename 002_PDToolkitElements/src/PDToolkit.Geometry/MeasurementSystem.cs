@@ -1,0 +1,8 @@
+namespace PDToolkit.Geometry
+{
+    public enum MeasurementSystem
+    {
+        Metric,
+        Imperial
+    }
+}

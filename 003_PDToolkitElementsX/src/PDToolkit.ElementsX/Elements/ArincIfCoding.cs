@@ -1,0 +1,11 @@
+namespace PDToolkit.Elements
+{
+    /// <summary>
+    /// ARINC IF Coding
+    /// </summary>
+    public enum ArincIfCoding
+    {
+        IF,
+        Other
+    }
+}
