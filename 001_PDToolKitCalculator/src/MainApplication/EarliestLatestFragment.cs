@@ -149,7 +149,7 @@ namespace PDToolKit.Calculator
 
             OnEditBoxValueChanged += (sender, e) => CalculateParameters();
 
-            AndroidExtensions.AddEntries(spnWaypointType, typeof(WaypointTurnType), WaypointTurnType.ReferenceFixToFix);
+            AndroidExtensions.AddEntries(spnWaypointType, typeof(WaypointTurnType), WaypointTurnType.NotSpecified);
 
             //Drawing Information
             txtIcaoTableHeader = view.FindViewById<TextView>(Resource.Id.txtIcaoTableHeader);

@@ -177,7 +177,7 @@ namespace PDToolKit.Calculator
 
         void LoadSpinners()
         {
-            spnTransitionType.AddEntries(typeof(MinimumDistancesTransitionType), MinimumDistancesTransitionType.Ats1_Colocated, MinimumDistancesTransitionType.FlyBy);
+            spnTransitionType.AddEntries(typeof(MinimumDistancesTransitionType));
         }
 
         private void TransitionType_Changed()
@@ -189,13 +189,13 @@ namespace PDToolKit.Calculator
                                                                                           spnTransitionType.SelectedItem.ToString()));
             switch (transitionType)
             { 
-                case MinimumDistancesTransitionType.CourseReversalAtFix_SingleRadius:
+                case MinimumDistancesTransitionType.FlyBy_to_FlyOver_FixedRadius:
                     tblWaypointB.EnableChildControls(false);
                     break;
-                case MinimumDistancesTransitionType.CourseReversalAtFix_DifferentRadius:
+                case MinimumDistancesTransitionType.FlyOver_to_FlyOver_FixedRadius:
                     tblWaypointB.EnableChildControls(false);
                     break;
-                case MinimumDistancesTransitionType.FlyBy:
+                case MinimumDistancesTransitionType.FixedRadius_to_FlyBy:
                     tblWaypointA.EnableChildControls(false);
                     break;
             }
@@ -238,7 +238,7 @@ namespace PDToolKit.Calculator
                 MinimumDistances mdCal = new MinimumDistances();
                 DrawingSettingsTemp settings = new DrawingSettingsTemp();
                 settings.DrawingUnits = Utility.GetDrawingUnits(HorizontalDistance.DefaultUnits);
-                settings.Criteria = Criteria.PansOps;
+                settings.Criteria = Criteria.IcaoPansOps;
                 mdCal.ApplySettings(settings);
 
                 mdCal.TransitionType = (MinimumDistancesTransitionType)(Enum.Parse(typeof(MinimumDistancesTransitionType), spnTransitionType.SelectedItem.ToString()));

@@ -95,7 +95,7 @@ namespace PDToolKit.Calculator
             try
             {
                 Speed ias = (Speed)edtIas.Text;
-				ias.Type = SpeedType.Ias;
+				ias.Type = SpeedType.IndicatedAirSpeed;
                 VerticalDistance elevation = (VerticalDistance)edtAltitude.Text;
                 double isa = double.Parse(edtIsa.Text);
 

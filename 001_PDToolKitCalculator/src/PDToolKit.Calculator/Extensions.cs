@@ -7,9 +7,9 @@ namespace PDToolKit.Calculator
     {
         public static bool IsMetric(this Speed speed)
         {
-            if (speed.Units == SpeedUnits.KilometerPerHour ||
-                speed.Units == SpeedUnits.MetersPerSecond ||
-                speed.Units == SpeedUnits.MetersPerMinute)
+            if (speed.Units == SpeedUnits.KmPerHour ||
+                speed.Units == SpeedUnits.MetresPerSec ||
+                speed.Units == SpeedUnits.MetresPerMin)
                 return true;
 
             return false;

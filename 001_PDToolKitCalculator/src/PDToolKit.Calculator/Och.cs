@@ -1,8 +1,6 @@
 using System;
 using PDToolkit;
 using PDToolkit.Cad;
-using PDToolkit.Cad.Screen;
-using PDToolkit.Cad.Primitives;
 using PDToolkit.Geometry;
 using PDToolkit.Tools.PansOps;
 using PDToolKit.Calculator.Library;
@@ -136,8 +134,8 @@ namespace PDToolKit.Calculator
             {
                 var settings = new DrawingSettingsTemp();
 
-                settings.DrawingUnits = VerticalDistance.DefaultUnits == VerticalUnits.Meters ? DrawingUnits.Metric : DrawingUnits.Imperial;
-                settings.Criteria = Criteria.Pans;
+                settings.DrawingUnits = VerticalDistance.DefaultUnits == VerticalUnits.Metres ? DrawingUnits.Kilometres : DrawingUnits.NauticalMiles;
+                settings.Criteria = Criteria.IcaoPansOps;
 
                 _Och.ApplySettings(settings);
 

@@ -9,9 +9,9 @@ namespace PDToolKit.Calculator
         /// </summary>
         public static void Load()
         {
-            HorizontalDistance.DefaultUnits = HorizontalUnits.Meters;
-            VerticalDistance.DefaultUnits = VerticalUnits.Meters;
-            Speed.DefaultUnits = SpeedUnits.KilometerPerHour;
+            HorizontalDistance.DefaultUnits = HorizontalUnits.Metres;
+            VerticalDistance.DefaultUnits = VerticalUnits.Metres;
+            Speed.DefaultUnits = SpeedUnits.KmPerHour;
 
             HorizontalDistance.NumberDecimalDigitsForSmallUnits = 4;
             HorizontalDistance.NumberDecimalDigitsForLargeUnits = 3;

@@ -5,7 +5,6 @@ using Android.Widget;
 using PDToolkit.Geometry;
 using PDToolkit.Tools.PansOps;
 using PDToolKit.Calculator.Library;
-using PDToolkit.Cad.Screen;
 
 namespace PDToolKit.Calculator
 {

@@ -4,7 +4,6 @@ using Android.Views;
 using Android.Widget;
 using PDToolkit.Geometry;
 using PDToolKit.Calculator.Library;
-using PDToolkit.Cad.Screen;
 
 namespace PDToolKit.Calculator
 {
@@ -105,12 +104,12 @@ namespace PDToolKit.Calculator
                 var turnRadius = (HorizontalDistance)0;
                 var tas = (Speed)edtTas.Text;
 
-                tas.Type = SpeedType.GroundSpeed;
+                tas.Type = SpeedType.TrueAirSpeed;
                 txtTurnRate.Text = turnRate = tas.RateOfTurn(bankAngle);
 
                 turnRadius = tas.RadiusOfTurn(turnRate);
                 turnRadius.Units = (tas.IsMetric())
-                                    ? HorizontalUnits.Meters
+                                    ? HorizontalUnits.Kilometres
                                     : HorizontalUnits.NauticalMiles;
                 turnRadius.ChangeTo(HorizontalDistance.DefaultUnits);
 

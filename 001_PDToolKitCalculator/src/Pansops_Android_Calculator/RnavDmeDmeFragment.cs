@@ -134,7 +134,7 @@ namespace PDToolKit.Calculator
             dmeDme.ApplySettings(new DrawingSettingsTemp
             {
                 DrawingUnits = Utility.GetDrawingUnits(HorizontalDistance.DefaultUnits),
-                Criteria = PDToolkit.Cad.Criteria.PDToolkit
+                Criteria = PDToolkit.Cad.Criteria.IcaoPansOps
             });
 
             dmeDme.NavigationSpecification = (NavigationSpecifications_DmeDme) Enum.Parse(

@@ -171,7 +171,7 @@ namespace PDToolKit.Calculator
                   new DrawingSettingsTemp
                   {
                       DrawingUnits = Utility.GetDrawingUnits(HorizontalDistance.DefaultUnits),
-                      Criteria = PDToolkit.Cad.Criteria.PDToolkit
+                      Criteria = PDToolkit.Cad.Criteria.IcaoPansOps
                   });
 
                 vorDme.AircraftCategory = (RnavAircraftCategory)Enum.Parse(

@@ -193,7 +193,7 @@ namespace PDToolKit.Calculator
               VerticalDistance.DefaultUnits.ToString());
 
             var speedList = (ListPreference)FindPreference(PREF_KEY_LIST_SPEEDUNITS);
-            speedList.SetEntries(new string[] { SpeedUnits.FeetPerSecond.ToString(), SpeedUnits.KnotsOrNauticalMilesPerHour.ToString() });
+            speedList.SetEntries(new string[] { SpeedUnits.FeetPerSec.ToString(), SpeedUnits.Knots.ToString() });
             speedList.SetEntryValues(speedList.GetEntries());
             speedList.SetValueIndex(speedList.GetEntryValues().ToList().FindIndex(s => s == Speed.DefaultUnits.ToString()));
             speedList.Summary = Speed.DefaultUnits.ToString();

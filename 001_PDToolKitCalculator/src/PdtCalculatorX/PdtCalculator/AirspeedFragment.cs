@@ -97,7 +97,7 @@ namespace PDToolKit.Calculator
 			try
 			{
 				Pdt.Speed ias = edtIas.Text;
-				ias.Type = Pdt.SpeedType.Ias;
+				ias.Type = Pdt.SpeedType.IndicatedAirSpeed;
 				Pdt.VerticalDistance altitude = edtAltitude.Text;
 				var isa = double.Parse(edtIsa.Text);
 
@@ -177,11 +177,11 @@ namespace PDToolKit.Calculator
 			{
 				Pdt.SimpleAngle bank = double.Parse(edtBankAngle.Text);
 				Pdt.RateOfTurn rate = 0.0;
-				Pdt.HorizontalDistance radius = 0.0;
+				Pdt.HorizontalDistance radius = (Pdt.HorizontalDistance)0.0;
 
 				txtTurnRate.Text = rate = _Tas.RateOfTurn(bank);
 				radius = _Tas.RadiusOfTurn(rate);
-				radius.Units = _Tas.IsMetric() ? Pdt.HorizontalUnits.Kilometre : Pdt.HorizontalUnits.NauticalMile;
+				radius.Units = _Tas.IsMetric() ? Pdt.HorizontalUnits.Kilometres : Pdt.HorizontalUnits.NauticalMiles;
 				radius.ChangeTo(Pdt.HorizontalDistance.DefaultUnits);
 				txtTurnRadius.Text = radius;
 			}
@@ -199,9 +199,9 @@ namespace PDToolKit.Calculator
 				var speed = chkWind.Checked ? _Tas + _Wind : _Tas;
 
 				var dfltUnits = Pdt.HorizontalDistance.DefaultUnits;
-				Pdt.HorizontalUnits units = speed.IsMetric() ? Pdt.HorizontalUnits.Kilometre : Pdt.HorizontalUnits.NauticalMile;
+				Pdt.HorizontalUnits units = speed.IsMetric() ? Pdt.HorizontalUnits.Kilometres : Pdt.HorizontalUnits.NauticalMiles;
 
-				Pdt.HorizontalDistance ftt = speed.Value * reactionTime / 3600.0;
+				Pdt.HorizontalDistance ftt = (Pdt.HorizontalDistance)(speed.Value * reactionTime / 3600.0);
 				ftt.Units = units;
 				ftt.ChangeTo(dfltUnits);
 				txtFtt.Text = ftt;

@@ -30,7 +30,7 @@ namespace PDToolKit.Calculator
 			{
 				OnFocusChange(sender as EditText, args.HasFocus);
 			};
-			edtPercent.Tag = GradientConversionUnits.Percent.ToString();
+			edtPercent.Tag = GradientConversionUnits.Gradient.ToString();
 
 			edtSlopeDegree = view.FindViewById<EditText>(Resource.Id.edtSlopeDegree);
 			edtSlopeDegree.SetOnKeyListener(this);
@@ -38,7 +38,7 @@ namespace PDToolKit.Calculator
 			{
 				OnFocusChange(sender as EditText, args.HasFocus);
 			};
-			edtSlopeDegree.Tag = GradientConversionUnits.Degree.ToString();
+			edtSlopeDegree.Tag = GradientConversionUnits.Slope.ToString();
 
 			edtSlopeRatio = view.FindViewById<EditText>(Resource.Id.edtSlopeRatio);
 			edtSlopeRatio.SetOnKeyListener(this);
@@ -46,7 +46,7 @@ namespace PDToolKit.Calculator
 			{
 				OnFocusChange(sender as EditText, args.HasFocus);
 			};
-			edtSlopeRatio.Tag = GradientConversionUnits.Ratio.ToString();
+			edtSlopeRatio.Tag = GradientConversionUnits.Slope1X.ToString();
 
 			edtFtNm = view.FindViewById<EditText>(Resource.Id.edtFtNm);
 			edtFtNm.SetOnKeyListener(this);
@@ -54,7 +54,7 @@ namespace PDToolKit.Calculator
 			{
 				OnFocusChange(sender as EditText, args.HasFocus);
 			};
-			edtFtNm.Tag = GradientConversionUnits.NmPerFt.ToString();
+			edtFtNm.Tag = GradientConversionUnits.FeetPerNM.ToString();
 
 			edtFtKm = view.FindViewById<EditText>(Resource.Id.edtFtKm);
 			edtFtKm.SetOnKeyListener(this);
@@ -62,7 +62,7 @@ namespace PDToolKit.Calculator
 			{
 				OnFocusChange(sender as EditText, args.HasFocus);
 			};
-			edtFtKm.Tag = GradientConversionUnits.KmPerFt.ToString();
+			edtFtKm.Tag = GradientConversionUnits.FeetPerKM.ToString();
 
 			edtMtNm = view.FindViewById<EditText>(Resource.Id.edtMtNm);
 			edtMtNm.SetOnKeyListener(this);
@@ -70,7 +70,7 @@ namespace PDToolKit.Calculator
 			{
 				OnFocusChange(sender as EditText, args.HasFocus);
 			};
-			edtMtNm.Tag = GradientConversionUnits.NmPerMt.ToString();
+			edtMtNm.Tag = GradientConversionUnits.MetrePerNM.ToString();
 
 			edtMtKm = view.FindViewById<EditText>(Resource.Id.edtMtKm);
 			edtMtKm.SetOnKeyListener(this);
@@ -78,7 +78,7 @@ namespace PDToolKit.Calculator
 			{
 				OnFocusChange(sender as EditText, args.HasFocus);
 			};
-			edtMtKm.Tag = GradientConversionUnits.KmPerMt.ToString();
+			edtMtKm.Tag = GradientConversionUnits.MetrePerKM.ToString();
 
 			return view;
 		}
@@ -90,13 +90,13 @@ namespace PDToolKit.Calculator
 			{
 				var fromUnits = (GradientConversionUnits)Enum.Parse(typeof(GradientConversionUnits), edit.Tag.ToString());
 				var test = new GradientConversion(value, fromUnits);
-				edtPercent.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Percent).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
-				edtSlopeDegree.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Degree).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
-				edtSlopeRatio.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Ratio).ToString(PdtGeometry.Angle.NumberDecimalDigitsForSeconds);
-				edtFtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.NmPerFt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-				edtFtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.KmPerFt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-				edtMtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.NmPerMt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-				edtMtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.KmPerMt).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtPercent.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Gradient).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
+				edtSlopeDegree.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Slope).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
+				edtSlopeRatio.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Slope1X).ToString(PdtGeometry.Angle.NumberDecimalDigitsForSeconds);
+				edtFtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.FeetPerNM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtFtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.FeetPerKM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtMtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.MetrePerNM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtMtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.MetrePerKM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
 			}
 		}
 

@@ -55,7 +55,7 @@ namespace PDToolKit.Calculator
 			var rnav = new BasicGnss();
 			var drawingSettings = new Library.DrawingSettingsTemp();
 			drawingSettings.DrawingUnits = PdtGeometry.Utility.GetDrawingUnits(PdtGeometry.HorizontalDistance.DefaultUnits);
-			drawingSettings.Criteria = Criteria.PansOps;
+			drawingSettings.Criteria = Criteria.IcaoPansOps;
 			rnav.ApplySettings(drawingSettings);
 
 			rnav.NavigationSpecification = (NavigationSpecifications_BasicGnss)Enum.Parse(typeof(PDToolkit.Tools.PansOps.NavigationSpecifications_BasicGnss), spnNavSpec.SelectedItem.ToString());

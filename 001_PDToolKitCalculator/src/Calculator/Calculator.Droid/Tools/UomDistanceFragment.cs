@@ -77,49 +77,49 @@ namespace PDToolKit.Calculator
             HorizontalDistance distance = new HorizontalDistance(edit.Text);
             if(edit.Id == Resource.Id.uom_ft)
             {
-                distance.Units = HorizontalUnits.Ft;
+                distance.Units = HorizontalUnits.Feet;
                 
-                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Kilometres).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.NauticalMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Metres).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.StatuteMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
 
             }
             else if(edit.Id == Resource.Id.uom_km)
             {
-                distance.Units = HorizontalUnits.Km;   
+                distance.Units = HorizontalUnits.Kilometres;   
 
-                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.NauticalMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Feet).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Metres).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.StatuteMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
             }
             else if(edit.Id == Resource.Id.uom_mt)
             {
-                distance.Units = HorizontalUnits.Mt;
+                distance.Units = HorizontalUnits.Metres;
 
-                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Kilometres).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.NauticalMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Feet).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.StatuteMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
             }
             else if(edit.Id == Resource.Id.uom_nm)
             {
-                distance.Units = HorizontalUnits.Nm;
+                distance.Units = HorizontalUnits.NauticalMiles;
 
-                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-                edtSm.Text = distance.ConvertTo(HorizontalUnits.Sm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Kilometres).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Feet).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Metres).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtSm.Text = distance.ConvertTo(HorizontalUnits.StatuteMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
             }
             else if(edit.Id == Resource.Id.uom_sm)
             {
-                distance.Units = HorizontalUnits.Sm;
+                distance.Units = HorizontalUnits.StatuteMiles;
 
-                edtKm.Text = distance.ConvertTo(HorizontalUnits.Km).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtNm.Text = distance.ConvertTo(HorizontalUnits.Nm).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
-                edtFt.Text = distance.ConvertTo(HorizontalUnits.Ft).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-                edtMt.Text = distance.ConvertTo(HorizontalUnits.Mt).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtKm.Text = distance.ConvertTo(HorizontalUnits.Kilometres).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtNm.Text = distance.ConvertTo(HorizontalUnits.NauticalMiles).ToString(HorizontalDistance.NumberDecimalDigitsForLargeUnits);
+                edtFt.Text = distance.ConvertTo(HorizontalUnits.Feet).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+                edtMt.Text = distance.ConvertTo(HorizontalUnits.Metres).ToString(HorizontalDistance.NumberDecimalDigitsForSmallUnits);
             }
         }
         #endregion

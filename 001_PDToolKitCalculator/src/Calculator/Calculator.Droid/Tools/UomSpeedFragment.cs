@@ -67,28 +67,28 @@ namespace PDToolKit.Calculator
         private void CalculateAll(EditText edit)
         {
             Speed speed = new Speed(edit.Text);
-            speed.Type = SpeedType.Ground;
+            speed.Type = SpeedType.GroundSpeed;
 
             if (edit.Id == Resource.Id.uom_kph)
             {
-                speed.Units = SpeedUnits.KPH;
+                speed.Units = SpeedUnits.KmPerHour;
 
                 edtKnots.Text = speed.ConvertTo(SpeedUnits.Knots).ToString(Speed.NumberDecimalDigits);
-                edtMeterPerSec.Text = speed.ConvertTo(SpeedUnits.MPS).ToString(Speed.NumberDecimalDigits);
+                edtMeterPerSec.Text = speed.ConvertTo(SpeedUnits.MetresPerSec).ToString(Speed.NumberDecimalDigits);
             }
             else if (edit.Id == Resource.Id.uom_knots)
             {
                 speed.Units = SpeedUnits.Knots;
 
-                edtKph.Text = speed.ConvertTo(SpeedUnits.KPH).ToString(Speed.NumberDecimalDigits);
-                edtMeterPerSec.Text = speed.ConvertTo(SpeedUnits.MPS).ToString(Speed.NumberDecimalDigits);
+                edtKph.Text = speed.ConvertTo(SpeedUnits.KmPerHour).ToString(Speed.NumberDecimalDigits);
+                edtMeterPerSec.Text = speed.ConvertTo(SpeedUnits.MetresPerSec).ToString(Speed.NumberDecimalDigits);
             }
             else if (edit.Id == Resource.Id.uom_mps)
             {
-                speed.Units = SpeedUnits.MPS;
+                speed.Units = SpeedUnits.MetresPerSec;
 
                 edtKnots.Text = speed.ConvertTo(SpeedUnits.Knots).ToString(Speed.NumberDecimalDigits);
-                edtKph.Text = speed.ConvertTo(SpeedUnits.KPH).ToString(Speed.NumberDecimalDigits);
+                edtKph.Text = speed.ConvertTo(SpeedUnits.KmPerHour).ToString(Speed.NumberDecimalDigits);
             }
         }
         #endregion

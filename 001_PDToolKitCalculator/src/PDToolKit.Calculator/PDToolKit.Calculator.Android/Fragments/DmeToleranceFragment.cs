@@ -106,7 +106,7 @@ namespace PDToolKit.Calculator
                     var time = GetTimingsValue((TurnTemplateRacetrackTimings)Enum.Parse(typeof(TurnTemplateRacetrackTimings), this.spnTimings.SelectedItem.ToString()));
                     PDToolkit.Geometry.HorizontalDistance Vt = new PDToolkit.Geometry.HorizontalDistance();
                     Vt.Value = tas * time;
-                    Vt.Units = (turnRadiusFrag.Tas.IsMetric()) ? PDToolkit.Geometry.HorizontalUnits.Kilometers : PDToolkit.Geometry.HorizontalUnits.NauticalMiles;
+                    Vt.Units = (turnRadiusFrag.Tas.IsMetric()) ? PDToolkit.Geometry.HorizontalUnits.Kilometres : PDToolkit.Geometry.HorizontalUnits.NauticalMiles;
                     Vt.ChangeTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
                     this.txtVt.Text = (string)Vt;
 
@@ -174,11 +174,11 @@ namespace PDToolKit.Calculator
             double result = 0;
             switch (timing)
             {
-                case TurnTemplateRacetrackTimings.FirstMinute: result = 60; break;
-                case TurnTemplateRacetrackTimings.SecondMinute: result = 90; break;
-                case TurnTemplateRacetrackTimings.ThirdMinute: result = 120; break;
-                case TurnTemplateRacetrackTimings.FourthMinute: result = 150; break;
-                case TurnTemplateRacetrackTimings.FifthMinute: result = 180; break;
+                case TurnTemplateRacetrackTimings.Timing_1Minute: result = 60; break;
+                case TurnTemplateRacetrackTimings.Timing_1Minute30Seconds: result = 90; break;
+                case TurnTemplateRacetrackTimings.Timing_2Minutes: result = 120; break;
+                case TurnTemplateRacetrackTimings.Timing_2Minutes30Seconds: result = 150; break;
+                case TurnTemplateRacetrackTimings.Timing_3Minutes: result = 180; break;
                 default:
                     PdtDialogFragment.DebugFail("Unrecognized enum:" + timing.ToString());
                     break;

@@ -111,7 +111,7 @@ namespace PDToolKit.Calculator
             this.edtWind.Enabled = false;
             switch (windType)
             {
-                case (int)PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Max:
+                case (int)PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Fixed_30kt_56kph:
                     if (wind.IsMetric())
                     {
                         wind.Value = 56;
@@ -122,11 +122,11 @@ namespace PDToolKit.Calculator
                     }
                     break;
 
-                case (int)PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Icao:
+                case (int)PDToolkit.Tools.PansOps.AircraftTurnWindTypes.ICAOOmniWind:
                     wind = PDToolkit.Geometry.Speed.CalculateIcaoStandardWind(altitude, wind.IsMetric());
                     break;
 
-                case (int)PDToolkit.Tools.PansOps.AircraftTurnWindTypes.UserInput:
+                case (int)PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Input95PcWind:
                     this.edtWind.Enabled = true;
                     break;
             }
@@ -143,23 +143,23 @@ namespace PDToolKit.Calculator
             this.edtBankAngle.Enabled = false;
             switch (angleType)
             {
-                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Aero:
+                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Degree_15:
                     edtBankAngle.Text = "15";
                     break;
 
-                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.LowVisOps:
+                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Degree_18:
                     edtBankAngle.Text = "18";
                     break;
 
-                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Eurocontrol:
+                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Degree_20:
                     edtBankAngle.Text = "20";
                     break;
 
-                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Pbn:
+                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Degree_25:
                     edtBankAngle.Text = "25";
                     break;
 
-                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.UserInput:
+                case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Defined:
                     this.edtBankAngle.Enabled = true;
                     this.edtBankAngle.RequestFocus();
                     break;
@@ -174,13 +174,13 @@ namespace PDToolKit.Calculator
             {
                 var settings = new PDToolKit.Calculator.Library.DrawingSettingsTemp();
                 settings.DrawingUnits = PDToolkit.Geometry.Utility.GetDrawingUnits(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
-                settings.Criteria = PDToolkit.Cad.Criteria.PansOps;
+                settings.Criteria = PDToolkit.Cad.Criteria.IcaoPansOps;
 
                 var adj = new PDToolkit.Tools.PansOps.WindSpiral();
                 adj.ApplySettings(settings);
 
                 var ias = (PDToolkit.Geometry.Speed)edtIas.Text;
-                ias.Type = PDToolkit.Geometry.SpeedType.IAS;
+                ias.Type = PDToolkit.Geometry.SpeedType.IndicatedAirSpeed;
                 adj.Ias = ias;
                 adj.Isa = double.Parse(edtIsa.Text);
                 adj.Altitude = (PDToolkit.Geometry.VerticalDistance)edtAltitude.Text;
@@ -188,14 +188,14 @@ namespace PDToolKit.Calculator
 
                 // Wind Calculation
                 adj.WindSetting = (PDToolkit.Tools.PansOps.AircraftTurnWindTypes)Enum.Parse(typeof(PDToolkit.Tools.PansOps.AircraftTurnWindTypes), spnWindTypes.SelectedItem.ToString());
-                if (adj.WindSetting == PDToolkit.Tools.PansOps.AircraftTurnWindTypes.UserInput)
+                if (adj.WindSetting == PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Input95PcWind)
                 {
                     adj.InputWind = (PDToolkit.Geometry.Speed)edtWind.Text;
                 }
 
                 // Bank Angle
                 adj.SelectAngleOfBank = (PDToolkit.Tools.PansOps.AngleOfBanks)Enum.Parse(typeof(PDToolkit.Tools.PansOps.AngleOfBanks), spnAngleTypes.SelectedItem.ToString());
-                if (adj.SelectAngleOfBank == PDToolkit.Tools.PansOps.AngleOfBanks.UserInput)
+                if (adj.SelectAngleOfBank == PDToolkit.Tools.PansOps.AngleOfBanks.Defined)
                 {
                     adj.AngleOfBank = (PDToolkit.Geometry.SimpleAngle)Convert.ToDouble(edtBankAngle.Text);
                 }

@@ -1,4 +1,3 @@
-using PDToolkit.Tools.RnavOps;
 using System.Resources;
 using PDToolkit;
 using PDToolkit.Tools;
