@@ -3,7 +3,7 @@ namespace PDToolkit.Geometry
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using Utility;
+    using PDToolkit.Utility;
     using Core;
     using System.Text.RegularExpressions;
     using System.Text;

@@ -2,6 +2,14 @@ namespace PDToolkit.Geometry
 {
     public struct Gradient
     {
+        #region Fields
+
+        private HorizontalDistance _GradientDistance;
+        private VerticalDistance _GradientHeightGain;
+        private double _GradientPercent;
+
+        #endregion
+
         #region Public properties
 
         public HorizontalDistance Distance

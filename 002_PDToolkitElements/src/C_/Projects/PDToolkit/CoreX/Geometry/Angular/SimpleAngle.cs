@@ -277,6 +277,11 @@ namespace PDToolkit.Geometry
             return new SimpleAngle(angle);
         }
 
+        public static implicit operator SimpleAngle(int angle)
+        {
+            return new SimpleAngle((decimal) angle);
+        }
+
         public static implicit operator decimal(SimpleAngle angle)
         {
             return angle._Value;
@@ -340,6 +345,11 @@ namespace PDToolkit.Geometry
         public static SimpleAngle operator /(SimpleAngle angle, double factor)
         {
             return (SimpleAngle) (angle._Value / (decimal) factor);
+        }
+
+        public static SimpleAngle operator /(SimpleAngle angle, int divisor)
+        {
+            return (SimpleAngle) (angle._Value / divisor);
         }
 
         public static double operator /(SimpleAngle angle1, SimpleAngle angle2)

@@ -1,0 +1,202 @@
+using System;
+using System.ComponentModel;
+using PDToolkit.Geometry;
+using PDToolkit.Utility;
+using Xunit;
+
+namespace PDToolKit.Tests
+{
+    // The geometry core (part 002): the rules the calculator screens rest on.
+    public class GeometryTests
+    {
+        [Theory]
+        [InlineData("250 kt", 250, SpeedUnits.Knots)]
+        [InlineData("463.5 km/h", 463.5, SpeedUnits.KmPerHour)]
+        [InlineData("12.25 m/s", 12.25, SpeedUnits.MetresPerSec)]
+        [InlineData("Mach 0.8", 0.8, SpeedUnits.Mach)]
+        public void SpeedTextRoundTrips(string text, double value, SpeedUnits units)
+        {
+            Speed speed = new Speed(text);
+            Assert.Equal(value, speed.Value, 6);
+            Assert.Equal(units, speed.Units);
+            Speed back = new Speed(speed.ToString());
+            Assert.Equal(value, back.Value, 2);
+            Assert.Equal(units, back.Units);
+        }
+
+        [Theory]
+        [InlineData("1852.25 m", 1852.25, HorizontalUnits.Metres)]
+        [InlineData("3.5 NM", 3.5, HorizontalUnits.NauticalMiles)]
+        [InlineData("7.41 km", 7.41, HorizontalUnits.Kilometres)]
+        [InlineData("100 ft", 100, HorizontalUnits.Feet)]
+        [InlineData("2 SM", 2, HorizontalUnits.StatuteMiles)]
+        public void HorizontalDistanceTextRoundTrips(string text, double value, HorizontalUnits units)
+        {
+            HorizontalDistance distance = new HorizontalDistance(text);
+            Assert.Equal(value, distance.Value, 6);
+            Assert.Equal(units, distance.Units);
+            HorizontalDistance back = new HorizontalDistance(distance.ToString());
+            Assert.Equal(value, back.Value, 3);
+            Assert.Equal(units, back.Units);
+        }
+
+        [Theory]
+        [InlineData("900 m", 900, VerticalUnits.Metres)]
+        [InlineData("3000 ft", 3000, VerticalUnits.Feet)]
+        [InlineData("FL100", 100, VerticalUnits.FlightLevel)]
+        public void VerticalDistanceTextRoundTrips(string text, double value, VerticalUnits units)
+        {
+            VerticalDistance distance = new VerticalDistance(text);
+            Assert.Equal(value, distance.Value, 6);
+            Assert.Equal(units, distance.Units);
+            VerticalDistance back = new VerticalDistance(distance.ToString());
+            Assert.Equal(value, back.Value, 3);
+            Assert.Equal(units, back.Units);
+        }
+
+        [Theory]
+        [InlineData(AngularFormat.DecimalDegrees, false)]
+        [InlineData(AngularFormat.DecimalDegreesWestEast, true)]
+        [InlineData(AngularFormat.DegreesDecimalMinutes, false)]
+        [InlineData(AngularFormat.DegreesMinutesSeconds, true)]
+        [InlineData(AngularFormat.CadDegreesMinutesSeconds, false)]
+        public void AngleTextRoundTrips(AngularFormat format, bool asLongitude)
+        {
+            Angle angle = new Angle(-45, 30, 15);
+            Angle back = new Angle(angle.ToString(format, asLongitude));
+            Assert.Equal(Angle.Normalize((decimal) angle.Value), Angle.Normalize((decimal) back.Value), 2);
+        }
+
+        [Fact]
+        public void AngleDecimalDmsAndRadiansAgree()
+        {
+            Angle angle = new Angle("45.5");
+            Assert.Equal(45, angle.Degrees);
+            Assert.Equal(30, angle.Minutes);
+            Assert.Equal(0, angle.Seconds, 6);
+            Assert.Equal(0.794125, angle.Radians, 6);
+
+            Assert.Equal(45.504167, new Angle(45, 30, 15).Value, 6);
+            Assert.Equal(45.504167, new Angle("45°30'15\"").Value, 6);
+            Assert.Equal(-45.504167, new Angle("0453015W").Value, 6);
+            Assert.Equal(-45.5, new Angle("45.5 S").Value, 6);
+
+            Angle fromRadians = new Angle();
+            fromRadians.Radians = Math.PI / 4;
+            Assert.Equal(45, fromRadians.Value, 9);
+        }
+
+        [Fact]
+        public void AngleNormalizes()
+        {
+            Assert.Equal(350M, Angle.Normalize(-10M));
+            Assert.Equal(10M, Angle.Normalize(370M));
+            Assert.Equal(-170M, Angle.NormalizeTo180(190M));
+            Assert.Equal(180M, Angle.NormalizeTo180(-180M));
+            Assert.Equal(90, Angle.CompassToCartesianDegrees(0), 9);
+            Assert.Equal(0, Angle.CartesianToCompassDegrees(90), 9);
+        }
+
+        [Fact]
+        public void UnitConversions()
+        {
+            Assert.Equal(1852, new HorizontalDistance(1, HorizontalUnits.NauticalMiles).ConvertTo(HorizontalUnits.Metres), 6);
+            Assert.Equal(6076.115, new HorizontalDistance(1, HorizontalUnits.NauticalMiles).ConvertTo(HorizontalUnits.Feet), 3);
+            Assert.Equal(1.609344, new HorizontalDistance(1, HorizontalUnits.StatuteMiles).ConvertTo(HorizontalUnits.Kilometres), 6);
+            Assert.Equal(304.8, new VerticalDistance(1000, VerticalUnits.Feet).ConvertTo(VerticalUnits.Metres), 6);
+            Assert.Equal(185.2, new Speed(100, SpeedUnits.Knots).ConvertTo(SpeedUnits.KmPerHour), 6);
+            Assert.Equal(10, new Speed(36, SpeedUnits.KmPerHour).ConvertTo(SpeedUnits.MetresPerSec), 6);
+        }
+
+        [Fact]
+        public void TrueAirSpeedFromIasAltitudeAndIsaDeviation()
+        {
+            // TAS = IAS · 171233 · √(288 + VAR − 0.006496 H) / (288 − 0.006496 H)^2.628, H in m.
+            Speed ias = new Speed(300, SpeedUnits.KmPerHour, SpeedType.IndicatedAirSpeed);
+            Speed tas = ias.TrueAirSpeed(new VerticalDistance(1000, VerticalUnits.Metres), 15);
+            Assert.Equal(SpeedType.TrueAirSpeed, tas.Type);
+            Assert.Equal(323.205, tas.Value, 3);
+
+            // The same in feet and knots (0.00198 per ft).
+            Assert.Equal(239.152, Speed.GetTrueAirSpeed(200, SpeedUnits.Knots, 10000, VerticalUnits.Feet, 15).Value, 3);
+        }
+
+        [Fact]
+        public void RateAndRadiusOfTurn()
+        {
+            // R = 3431 · tan(25°) / (π · 200 kt); r = V / (20 π R).
+            Speed tas = new Speed(200, SpeedUnits.Knots, SpeedType.TrueAirSpeed);
+            double rate = tas.RateOfTurn(25);
+            Assert.Equal(2.5463, rate, 4);
+            Assert.Equal(1.2501, tas.RadiusOfTurn(rate).Value, 4);
+            Assert.Equal(HorizontalUnits.NauticalMiles, tas.RadiusOfTurn(rate).Units);
+
+            // Capped at 3°/s unless the cap is overruled.
+            Speed slow = new Speed(100, SpeedUnits.Knots, SpeedType.TrueAirSpeed);
+            Assert.Equal(3, slow.RateOfTurn(25));
+            Assert.Equal(5.0926, slow.RateOfTurn(25, true), 4);
+
+            // Only a true airspeed has a rate of turn.
+            Assert.Throws<InvalidOperationException>(() => new Speed(200, SpeedUnits.Knots, SpeedType.IndicatedAirSpeed).RateOfTurn(25));
+        }
+
+        [Fact]
+        public void IcaoStandardWind()
+        {
+            // w = 2h + 47 kt (h in thousands of feet); w = 12h + 87 km/h (h in thousands of metres).
+            Speed knots = Speed.CalculateIcaoStandardWind(new VerticalDistance(10000, VerticalUnits.Feet), false);
+            Assert.Equal(67, knots.Value, 6);
+            Assert.Equal(SpeedUnits.Knots, knots.Units);
+            Speed kmh = Speed.CalculateIcaoStandardWind(new VerticalDistance(3000, VerticalUnits.Metres), true);
+            Assert.Equal(123, kmh.Value, 6);
+            Assert.Equal(SpeedUnits.KmPerHour, kmh.Units);
+        }
+
+        [Fact]
+        public void GradientDistanceHeightAndPercent()
+        {
+            HorizontalDistance tenKm = new HorizontalDistance(10, HorizontalUnits.Kilometres);
+            VerticalDistance fiveHundredM = new VerticalDistance(500, VerticalUnits.Metres);
+            Assert.Equal(5, new Gradient(tenKm, fiveHundredM).Percentage, 6);
+            Assert.Equal(500, new Gradient(tenKm, 5.0).HeightGain.ConvertTo(VerticalUnits.Metres), 6);
+            Assert.Equal(10000, new Gradient(5.0, fiveHundredM).Distance.ConvertTo(HorizontalUnits.Metres), 6);
+        }
+
+        [Theory]
+        [InlineData(GradientConversionUnits.MetrePerNM, 92.6)]
+        [InlineData(GradientConversionUnits.FeetPerNM, 303.8058)]
+        [InlineData(GradientConversionUnits.MetrePerKM, 50)]
+        [InlineData(GradientConversionUnits.FeetPerKM, 164.0420)]
+        [InlineData(GradientConversionUnits.Slope, 2.8624)]
+        [InlineData(GradientConversionUnits.Slope1X, 20)]
+        public void GradientConversions(GradientConversionUnits to, double expected)
+        {
+            // 5 % is 50 m per km, 92.6 m per NM, atan(0.05) = 2.8624°, 1 in 20.
+            Assert.Equal(expected, GradientConversion.Convert(5, GradientConversionUnits.Gradient, to), 4);
+            Assert.Equal(5, GradientConversion.Convert(expected, to, GradientConversionUnits.Gradient), 3);
+        }
+
+        [Fact]
+        public void TextThatIsNotAValueThrows()
+        {
+            Assert.ThrowsAny<Exception>(() => new Speed("fast"));
+            Assert.ThrowsAny<Exception>(() => new HorizontalDistance("far"));
+            Assert.ThrowsAny<Exception>(() => new VerticalDistance("high"));
+            Assert.Throws<FormatException>(() => new Angle("north-ish"));
+        }
+
+        [Fact]
+        public void UndefinedEnumValueThrows()
+        {
+            Assert.Throws<InvalidEnumArgumentException>(() => Library.CheckIsValidEnum("units", (SpeedUnits) 99));
+            Library.CheckIsValidEnum("units", SpeedUnits.NotSpecified);
+            Assert.Throws<InvalidEnumArgumentException>(() => new Speed(1, (SpeedUnits) 99, SpeedType.TrueAirSpeed));
+        }
+
+        [Fact]
+        public void CustomFormatPutsDigitsThenValues()
+        {
+            Assert.Equal("3.14 km", CustomFormat.ToString("{{0:f{0}}} km", 2, Math.PI));
+        }
+    }
+}
