@@ -42,7 +42,7 @@ namespace PDToolkit.Tools.PansOps
         {
             Name = "DME/DME";
             Version = ToolVersion;
-            _Altitude = new VerticalDistance(0d, VerticalUnits.Meter);
+            _Altitude = new VerticalDistance(0d, VerticalUnits.Metres);
             _PhasesOfFlight = new SelectiveList<Enum>();
             _PhasesOfFlight.SelectedValueChanged += new EventHandler<PDToolkit.Utility.EventArgs<Enum>>(_PhasesOfFlight_SelectedValueChanged);
             _NavigationSpecification = NavigationSpecifications_DmeDme.Rnav5;
@@ -202,11 +202,11 @@ namespace PDToolkit.Tools.PansOps
         {
             if (_IsMetric)
             {
-                _Altitude = _Altitude.Value < 900d ? new VerticalDistance(900, VerticalUnits.Meter) : _Altitude;
+                _Altitude = _Altitude.Value < 900d ? new VerticalDistance(900, VerticalUnits.Metres) : _Altitude;
             }
             else
             {
-                _Altitude = _Altitude.Value < 3000 ? new VerticalDistance(3000, VerticalUnits.Foot) : _Altitude;
+                _Altitude = _Altitude.Value < 3000 ? new VerticalDistance(3000, VerticalUnits.Feet) : _Altitude;
             }
             HorizontalDistance dtt = CalculateDtt();
             _Dtt = dtt;
@@ -214,13 +214,13 @@ namespace PDToolkit.Tools.PansOps
             _SystemTolerance = st;
             if (_IsMetric)
             {
-                st.ChangeTo(HorizontalUnits.Kilometer);
+                st.ChangeTo(HorizontalUnits.Kilometres);
             }
             HorizontalDistance fte = GetFlightToleranceError();
             _Fte = fte;
             if (_IsMetric)
             {
-                fte.ChangeTo(HorizontalUnits.Kilometer);
+                fte.ChangeTo(HorizontalUnits.Kilometres);
             }
 
             HorizontalDistance xtt = CalculateXtt(dtt, fte, st);
@@ -230,7 +230,7 @@ namespace PDToolkit.Tools.PansOps
             _Bv = bv;
             if (_IsMetric)
             {
-                bv.ChangeTo(HorizontalUnits.Kilometer);
+                bv.ChangeTo(HorizontalUnits.Kilometres);
             }
             HorizontalDistance halfwidth = CalculateHalfWidth(xtt, bv);
             att.Units = halfwidth.Units = dtt.Units;
@@ -239,15 +239,15 @@ namespace PDToolkit.Tools.PansOps
             {
                 if (_IsMetric)
                 {
-                    _Xtt = new HorizontalDistance(6.11, HorizontalUnits.Kilometer);
-                    _Att = new HorizontalDistance(3.98, HorizontalUnits.Kilometer);
-                    _HalfAreaWidth = new HorizontalDistance(12.86, HorizontalUnits.Kilometer);
+                    _Xtt = new HorizontalDistance(6.11, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(3.98, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(12.86, HorizontalUnits.Kilometres);
                 }
                 else
                 {
-                    _Xtt = new HorizontalDistance(3.3, HorizontalUnits.NauticalMile);
-                    _Att = new HorizontalDistance(2.15, HorizontalUnits.NauticalMile);
-                    _HalfAreaWidth = new HorizontalDistance(6.95, HorizontalUnits.NauticalMile);
+                    _Xtt = new HorizontalDistance(3.3, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(2.15, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(6.95, HorizontalUnits.NauticalMiles);
                 }
             }
             else
@@ -270,10 +270,11 @@ namespace PDToolkit.Tools.PansOps
             HorizontalDistance rh = CalculateRadioHorizon();
             _RadioHorizon = rh;
             pbe_dme = rh * 0.00125;
-            pbe_coll = new HorizontalDistance(0.05, HorizontalUnits.NauticalMile);
+            pbe_dme = pbe_dme < new HorizontalDistance(0.085, HorizontalUnits.NauticalMiles) ? new HorizontalDistance(0.085, HorizontalUnits.NauticalMiles).Convert(rh.Units) : pbe_dme; // max(0.085 NM, 0.125 % D)
+            pbe_coll = new HorizontalDistance(0.05, HorizontalUnits.NauticalMiles);
             if (_IsMetric)
             {
-                pbe_coll.ChangeTo(HorizontalUnits.Kilometer);
+                pbe_coll.ChangeTo(HorizontalUnits.Kilometres);
             }
             HorizontalDistance ram_dme = (pbe_dme);
             HorizontalDistance rep_dme = (pbe_coll);
@@ -323,13 +324,13 @@ namespace PDToolkit.Tools.PansOps
                 height.Value = _IsMetric ? 4500 : 15000;
             }
             HorizontalDistance rhz = Constants.IcaoPansOpsDmeDmeRnav.RadioHorizon;
-            if (rhz.Units == HorizontalUnits.NauticalMile)
+            if (rhz.Units == HorizontalUnits.NauticalMiles)
             {
-                rhz *= System.Math.Sqrt(height.ConvertTo(VerticalUnits.Foot));
+                rhz *= System.Math.Sqrt(height.ConvertTo(VerticalUnits.Feet));
             }
-            else if (rhz.Units == HorizontalUnits.Kilometer)
+            else if (rhz.Units == HorizontalUnits.Kilometres)
             {
-                rhz *= System.Math.Sqrt(height.ConvertTo(VerticalUnits.Meter));
+                rhz *= System.Math.Sqrt(height.ConvertTo(VerticalUnits.Metres));
             }
             else { }
             if (rhz > Constants.IcaoPansOpsDmeDmeRnav.MaxDistance)
@@ -556,7 +557,7 @@ namespace PDToolkit.Tools.PansOps
             }
             else
             {
-                hHeight = hl.ConvertTo(VerticalUnits.Foot) / 1000;
+                hHeight = hl.ConvertTo(VerticalUnits.Feet) / 1000;
                 dslant.Value = Math.Sqrt(D.Value * D.Value - 0.027 * hHeight * hHeight);
             }
             return dslant;
@@ -597,7 +598,7 @@ namespace PDToolkit.Tools.PansOps
             }
             else
             {
-                hHeight = hl.ConvertTo(VerticalUnits.Foot) / 1000;
+                hHeight = hl.ConvertTo(VerticalUnits.Feet) / 1000;
                 dDL.Value = Math.Sqrt(
                     Math.Pow(Ds.Value + (secondTerm), 2) +
                     4 * thirdTerm * thirdTerm +
@@ -627,7 +628,7 @@ namespace PDToolkit.Tools.PansOps
             }
             else
             {
-                hHeight = hl.ConvertTo(VerticalUnits.Foot) / 1000; // /1000 is for the conversion factor of 1/1000 used in formulae.
+                hHeight = hl.ConvertTo(VerticalUnits.Feet) / 1000; // /1000 is for the conversion factor of 1/1000 used in formulae.
                 dDLH.Value = Math.Sqrt(DL.Value * DL.Value -
                                  0.027 * hHeight * hHeight);
             }

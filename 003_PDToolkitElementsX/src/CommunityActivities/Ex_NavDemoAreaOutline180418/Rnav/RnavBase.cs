@@ -132,10 +132,10 @@ namespace PDToolkit.Tools.PansOps
 
             if (_IsMetric)
             {
-                _Altitude.Units = VerticalUnits.Meters;
-                _Att.Units = HorizontalUnits.Kilometers;
-                _Xtt.Units = HorizontalUnits.Kilometers;
-                _HalfAreaWidth.Units = HorizontalUnits.Kilometers;
+                _Altitude.Units = VerticalUnits.Metres;
+                _Att.Units = HorizontalUnits.Kilometres;
+                _Xtt.Units = HorizontalUnits.Kilometres;
+                _HalfAreaWidth.Units = HorizontalUnits.Kilometres;
             }
             else
             {

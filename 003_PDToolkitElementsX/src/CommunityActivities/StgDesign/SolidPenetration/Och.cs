@@ -69,8 +69,8 @@ namespace PDToolkit.Tools.PansOps
         public Och()
         {
             Version = ToolVersion;
-            _AirfieldElevation = new VerticalDistance(100, VerticalUnits.Meters);
-            _HighestObstacle = new VerticalDistance(100, VerticalUnits.Meters);
+            _AirfieldElevation = new VerticalDistance(100, VerticalUnits.Metres);
+            _HighestObstacle = new VerticalDistance(100, VerticalUnits.Metres);
         }
         
         #region Properties
@@ -388,18 +388,18 @@ namespace PDToolkit.Tools.PansOps
 
             if (_IsMetric)
             {
-                _RadioA.ChangeTo(VerticalUnits.Meters);
-                _RadioB.ChangeTo(VerticalUnits.Meters);
-                _RadioC.ChangeTo(VerticalUnits.Meters);
-                _RadioD.ChangeTo(VerticalUnits.Meters);
-                _RadioH.ChangeTo(VerticalUnits.Meters);
-                _RadioMarginA.ChangeTo(VerticalUnits.Meters);
-                _RadioMarginB.ChangeTo(VerticalUnits.Meters);
-                _RadioMarginC.ChangeTo(VerticalUnits.Meters);
-                _RadioMarginD.ChangeTo(VerticalUnits.Meters);
-                _RadioMarginH.ChangeTo(VerticalUnits.Meters);
-                _StartOfClimb.ChangeTo(HorizontalUnits.Meters);
-                _StartOfClimbH.ChangeTo(HorizontalUnits.Meters);
+                _RadioA.ChangeTo(VerticalUnits.Metres);
+                _RadioB.ChangeTo(VerticalUnits.Metres);
+                _RadioC.ChangeTo(VerticalUnits.Metres);
+                _RadioD.ChangeTo(VerticalUnits.Metres);
+                _RadioH.ChangeTo(VerticalUnits.Metres);
+                _RadioMarginA.ChangeTo(VerticalUnits.Metres);
+                _RadioMarginB.ChangeTo(VerticalUnits.Metres);
+                _RadioMarginC.ChangeTo(VerticalUnits.Metres);
+                _RadioMarginD.ChangeTo(VerticalUnits.Metres);
+                _RadioMarginH.ChangeTo(VerticalUnits.Metres);
+                _StartOfClimb.ChangeTo(HorizontalUnits.Metres);
+                _StartOfClimbH.ChangeTo(HorizontalUnits.Metres);
             } 
             else
             {
@@ -469,16 +469,16 @@ namespace PDToolkit.Tools.PansOps
 
             if (_IsMetric)
             {
-                _PressureA.ChangeTo(VerticalUnits.Meters);
-                _PressureB.ChangeTo(VerticalUnits.Meters);
-                _PressureC.ChangeTo(VerticalUnits.Meters);
-                _PressureD.ChangeTo(VerticalUnits.Meters);
-                _PressureH.ChangeTo(VerticalUnits.Meters);
-                _PressureMarginA.ChangeTo(VerticalUnits.Meters);
-                _PressureMarginB.ChangeTo(VerticalUnits.Meters);
-                _PressureMarginC.ChangeTo(VerticalUnits.Meters);
-                _PressureMarginD.ChangeTo(VerticalUnits.Meters);
-                _PressureMarginH.ChangeTo(VerticalUnits.Meters);
+                _PressureA.ChangeTo(VerticalUnits.Metres);
+                _PressureB.ChangeTo(VerticalUnits.Metres);
+                _PressureC.ChangeTo(VerticalUnits.Metres);
+                _PressureD.ChangeTo(VerticalUnits.Metres);
+                _PressureH.ChangeTo(VerticalUnits.Metres);
+                _PressureMarginA.ChangeTo(VerticalUnits.Metres);
+                _PressureMarginB.ChangeTo(VerticalUnits.Metres);
+                _PressureMarginC.ChangeTo(VerticalUnits.Metres);
+                _PressureMarginD.ChangeTo(VerticalUnits.Metres);
+                _PressureMarginH.ChangeTo(VerticalUnits.Metres);
             }
             else
             {
@@ -514,8 +514,8 @@ namespace PDToolkit.Tools.PansOps
             }
             if (_IsMetric)
             {
-                _StartOfClimb.ChangeTo(HorizontalUnits.Meters); 
-                _StartOfClimbH.ChangeTo(HorizontalUnits.Meters);
+                _StartOfClimb.ChangeTo(HorizontalUnits.Metres); 
+                _StartOfClimbH.ChangeTo(HorizontalUnits.Metres);
             }
             else
             {

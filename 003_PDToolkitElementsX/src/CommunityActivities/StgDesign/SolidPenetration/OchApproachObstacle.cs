@@ -86,8 +86,8 @@ namespace PDToolkit.Tools.PansOps
                                    (mCotanX + mCotanT);
             if (_IsMetric)
             {
-                _ObstacleHeightCatAD.ChangeTo(VerticalUnits.Meters);
-                _ObstacleHeightCatH.ChangeTo(VerticalUnits.Meters);
+                _ObstacleHeightCatAD.ChangeTo(VerticalUnits.Metres);
+                _ObstacleHeightCatH.ChangeTo(VerticalUnits.Metres);
             }
             else
             {

@@ -2,6 +2,7 @@ using System;
 using PDToolkit.Core;
 using PDToolkit.Geometry;
 using PDToolkit.Utility;
+using Constants = PDToolkit.Core.Constants;
 
 namespace PDToolkit.Cad
 {
@@ -15,8 +16,8 @@ namespace PDToolkit.Cad
 	{
 	    #region Private Fields
 
-	    private DrawingUnits _DrawingUnits = DrawingUnits.Si;
-	    private Criteria _Criteria = Criteria.Default;
+	    private DrawingUnits _DrawingUnits = DrawingUnits.Metres;
+	    private Criteria _Criteria = Criteria.IcaoPansOps;
 
 	    private bool _ColourByLayerLevel;
 	    private bool _DrawToCurrentLayerLevel;
@@ -106,7 +107,7 @@ namespace PDToolkit.Cad
         /// <summary>
         /// Measurement system used. 
         /// </summary>
-        public MeasurementSystem MeasurementSystem => _DrawingUnits.IsMetric() ? MeasurementSystem.Metric : MeasurementSystem.NonSi;
+        public MeasurementSystem MeasurementSystem => _DrawingUnits.IsMetric() ? MeasurementSystem.Metric : MeasurementSystem.Imperial;
 
 	    /// <summary>
         /// Sub directory with symbols in
@@ -118,16 +119,16 @@ namespace PDToolkit.Cad
                 var subDirectory = string.Empty;
 				switch (this._DrawingUnits)
 				{
-					case DrawingUnits.NonSi:
+					case DrawingUnits.NauticalMiles:
 						subDirectory = "pdtBlocksNM";
 						break;
-					case DrawingUnits.Metric:
+					case DrawingUnits.Kilometres:
 						subDirectory = "pdtBlocksKM";
 						break;
-					case DrawingUnits.ImperialFeet:
+					case DrawingUnits.Feet:
 						subDirectory = "pdtBlocksFeet";
 						break;
-					case DrawingUnits.Si:
+					case DrawingUnits.Metres:
 						subDirectory = "pdtBlocksMetres";
 						break;
 				}
@@ -262,18 +263,18 @@ namespace PDToolkit.Cad
             var units = VerticalDistance.DefaultUnits;
             switch (this._DrawingUnits)
             {
-				case DrawingUnits.NonSi:
+				case DrawingUnits.NauticalMiles:
 					value *= Constants.FeetInNauticalMile;
 					units = VerticalUnits.Feet;
 					break;
-				case DrawingUnits.Metric:
+				case DrawingUnits.Kilometres:
 					value *= 1000;
 					units = VerticalUnits.Metres;
 					break;
-				case DrawingUnits.ImperialFeet:
+				case DrawingUnits.Feet:
 					units = VerticalUnits.Feet;
 					break;
-				case DrawingUnits.Si:
+				case DrawingUnits.Metres:
 					units = VerticalUnits.Metres;
 					break;
 				
@@ -305,13 +306,13 @@ namespace PDToolkit.Cad
                 case HorizontalUnits.NauticalMiles:
                     switch (this._DrawingUnits)
                     {
-                        case DrawingUnits.Metric:
+                        case DrawingUnits.Kilometres:
                             value *= Constants.MetresInNauticalMile/1000;
                             break;
-                        case DrawingUnits.ImperialFeet:
+                        case DrawingUnits.Feet:
                             value = value*Constants.FeetInNauticalMile;
                             break;
-                        case DrawingUnits.Si:
+                        case DrawingUnits.Metres:
                             value = value*Constants.MetresInNauticalMile;
                             break;
                     }
@@ -319,16 +320,16 @@ namespace PDToolkit.Cad
                 case HorizontalUnits.StatuteMiles:
 		            switch (this._DrawingUnits)
 		            {
-			        case DrawingUnits.NonSi:
+			        case DrawingUnits.NauticalMiles:
 				            value /= Constants.FeetInNauticalMile/Constants.FeetInMile;
 				            break;
-			        case DrawingUnits.Metric:
+			        case DrawingUnits.Kilometres:
 				            value *= Constants.MetresInMile/1000;
 				            break;
-			        case DrawingUnits.ImperialFeet:
+			        case DrawingUnits.Feet:
 				            value *= Constants.FeetInMile;
 				            break;
-			        case DrawingUnits.Si:
+			        case DrawingUnits.Metres:
 				            value *= Constants.MetresInMile;
 				            break;
 		            }
@@ -339,7 +340,7 @@ namespace PDToolkit.Cad
                 case HorizontalUnits.Kilometres:
                     value = ConvertFromMetres(value*1000);
                     break;
-                case HorizontalUnits.Unknown:
+                case HorizontalUnits.NotSpecified:
                     //Do nothing
                     break;
             }            
@@ -361,10 +362,10 @@ namespace PDToolkit.Cad
                 case VerticalUnits.Metres:
                     value = ConvertFromMetres(value);
                     break;
-                case VerticalUnits.Tenths:
+                case VerticalUnits.StandardMetres:
                     value = ConvertFromMetres(value*10);
                     break;
-                case VerticalUnits.Unknown:
+                case VerticalUnits.NotSpecified:
                     //Do nothing
                     break;
             }            
@@ -376,16 +377,16 @@ namespace PDToolkit.Cad
         {
 	        switch (this._DrawingUnits)
 	        {
-		        case DrawingUnits.NonSi:
+		        case DrawingUnits.NauticalMiles:
 			        value /= Constants.MetresInNauticalMile;
 			        break;
-		        case DrawingUnits.Metric:
+		        case DrawingUnits.Kilometres:
 			        value /= 1000;
 			        break;
-		        case DrawingUnits.ImperialFeet:
+		        case DrawingUnits.Feet:
 			        value /= Constants.MetresInFeet;
 			        break;
-		        case DrawingUnits.Si:
+		        case DrawingUnits.Metres:
 			        // Do nothing
 			        break;
 	        }
@@ -396,16 +397,16 @@ namespace PDToolkit.Cad
         {
 	        switch (this._DrawingUnits)
 	        {
-		        case DrawingUnits.NonSi:
+		        case DrawingUnits.NauticalMiles:
 			        value /= Constants.FeetInNauticalMile;
 			        break;
-		        case DrawingUnits.Metric:
+		        case DrawingUnits.Kilometres:
 			        value *= Constants.MetresInFeet/1000;
 			        break;
-		        case DrawingUnits.ImperialFeet:
+		        case DrawingUnits.Feet:
 			        // Do nothing
 			        break;
-		        case DrawingUnits.Si:
+		        case DrawingUnits.Metres:
 			        value *= Constants.MetresInFeet;
 			        break;
 	        }

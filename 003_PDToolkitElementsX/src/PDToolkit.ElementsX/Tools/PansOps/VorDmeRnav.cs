@@ -3,7 +3,7 @@ using PDToolkit.Cad;
 using PDToolkit.Elements;
 using PDToolkit.Geometry;
 using PDToolkit.Utility;
-using PDToolkit.Utility.Constants;
+using static PDToolkit.Utility.Constants;
 
 namespace PDToolkit.Tools.PansOps
 {
@@ -129,7 +129,7 @@ namespace PDToolkit.Tools.PansOps
 
         public Angle Theta
         {
-            get { return _Theta; }
+            get { return Angle.RadiansToDegrees(_Theta); }
         }
 
         public HorizontalDistance VT
@@ -161,7 +161,7 @@ namespace PDToolkit.Tools.PansOps
 		#region "Public and Private Methods"
         private void ToleranceCalculation()
         {
-            _VorAccuracy = new Bearing(4.5, BearingType.Magnetic);
+            _VorAccuracy = new Bearing(4.5, BearingType.MagneticBearing);
 
             var convD1 = _D1;
             var convD2 = _D2;

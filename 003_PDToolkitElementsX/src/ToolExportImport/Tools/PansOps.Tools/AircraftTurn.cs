@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 
 using PDToolkit.Cad;
-using PDToolkit.Custom;
 using PDToolkit.Geometry;
 
 namespace PDToolkit.Tools.PansOps
@@ -61,16 +60,16 @@ namespace PDToolkit.Tools.PansOps
         {
             Name = "Aircraft Turns";
 
-            _IAS.Type = SpeedType.Indicated;
-            _TAS.Type = SpeedType.True;
+            _IAS.Type = SpeedType.IndicatedAirSpeed;
+            _TAS.Type = SpeedType.TrueAirSpeed;
 
-            _v.Type = SpeedType.True;
+            _v.Type = SpeedType.TrueAirSpeed;
 
             _AngleOfBank = new SimpleAngle(25.0);
 
-            _w.Type = SpeedType.Wind;
+            _w.Type = SpeedType.Other;
 
-            _InputWind.Type = SpeedType.Wind;
+            _InputWind.Type = SpeedType.Other;
             // The other Units default to zero(0) 
             
         }
@@ -86,7 +85,7 @@ namespace PDToolkit.Tools.PansOps
             this.Track = aircraftTurn.Track;
             this.Name = "Aircraft Turn";
 
-            this._w.Type = SpeedType.Wind;
+            this._w.Type = SpeedType.Other;
 
             // The other Units default to zero(0) 
         }
@@ -297,12 +296,12 @@ namespace PDToolkit.Tools.PansOps
 
             if (metric)
             {
-                _IAS.Units = SpeedUnits.KilometrePerHour;
+                _IAS.Units = SpeedUnits.KmPerHour;
                 _Altitude.Units = VerticalUnits.Metres;
 
                 _IAS.Value = 345.0;             //Code defaults
                 _Altitude.Value = 1850.0;  
-                _InputWind.Units = SpeedUnits.KilometrePerHour;
+                _InputWind.Units = SpeedUnits.KmPerHour;
 
             }
             else
@@ -332,8 +331,8 @@ namespace PDToolkit.Tools.PansOps
 
             if (_IsMetric)
             {
-                _V.Value = _TAS.ConvertTo(SpeedUnits.KilometrePerHour);
-                _V.Units = SpeedUnits.KilometrePerHour;
+                _V.Value = _TAS.ConvertTo(SpeedUnits.KmPerHour);
+                _V.Units = SpeedUnits.KmPerHour;
             }
             else
             {
@@ -343,13 +342,13 @@ namespace PDToolkit.Tools.PansOps
 
             if (_IsMetric)
             {
-                _v.Value = _V.ConvertTo(SpeedUnits.MetresPerSecond);
-                _v.Units = SpeedUnits.MetresPerSecond;
+                _v.Value = _V.ConvertTo(SpeedUnits.MetresPerSec);
+                _v.Units = SpeedUnits.MetresPerSec;
             }
             else
             {
-                _v.Value = _V.ConvertTo(SpeedUnits.FeetPerSecond);
-                _v.Units = SpeedUnits.FeetPerSecond;
+                _v.Value = _V.ConvertTo(SpeedUnits.FeetPerSec);
+                _v.Units = SpeedUnits.FeetPerSec;
             }
             
 
@@ -369,8 +368,8 @@ namespace PDToolkit.Tools.PansOps
             {
                 if (_IsMetric)
                 {
-                    _w.Value = _InputWind.ConvertTo(SpeedUnits.KilometrePerHour);
-                    _w.Units = SpeedUnits.KilometrePerHour;
+                    _w.Value = _InputWind.ConvertTo(SpeedUnits.KmPerHour);
+                    _w.Units = SpeedUnits.KmPerHour;
                 }
                 else
                 {
@@ -382,11 +381,11 @@ namespace PDToolkit.Tools.PansOps
             {
                 if (_IsMetric)
                 {
-                    _w = new Speed(56.0, SpeedUnits.KilometrePerHour, SpeedType.Wind);
+                    _w = new Speed(56.0, SpeedUnits.KmPerHour, SpeedType.Other);
                 }
                 else
                 {
-                    _w = new Speed(30.0, SpeedUnits.Knots, SpeedType.Wind);
+                    _w = new Speed(30.0, SpeedUnits.Knots, SpeedType.Other);
                 }
             }
             else

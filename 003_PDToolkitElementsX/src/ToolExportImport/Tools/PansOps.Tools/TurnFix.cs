@@ -2,7 +2,6 @@ using PDToolkit.Geometry;
 using System;
 
 using PDToolkit.Cad;
-using PDToolkit.Custom;
 
 
 namespace PDToolkit.Tools.PansOps
@@ -219,13 +218,13 @@ namespace PDToolkit.Tools.PansOps
             if (_IsMetric)
             {
                 _Altitude.Units = VerticalUnits.Metres;
-                _Att.Units = HorizontalUnits.Kilometers;
-                _Xtt.Units = HorizontalUnits.Kilometers;
-                _BV.Units = HorizontalUnits.Kilometers;
-                _HalfAreaWidth.Units = HorizontalUnits.Kilometers;
-                _Dta.Units = HorizontalUnits.Kilometers;
-                _EarliestTurningPoint.Units = HorizontalUnits.Kilometers;
-                _LastestTurningPoint.Units = HorizontalUnits.Kilometers;
+                _Att.Units = HorizontalUnits.Kilometres;
+                _Xtt.Units = HorizontalUnits.Kilometres;
+                _BV.Units = HorizontalUnits.Kilometres;
+                _HalfAreaWidth.Units = HorizontalUnits.Kilometres;
+                _Dta.Units = HorizontalUnits.Kilometres;
+                _EarliestTurningPoint.Units = HorizontalUnits.Kilometres;
+                _LastestTurningPoint.Units = HorizontalUnits.Kilometres;
             }
 
             else

@@ -51,9 +51,9 @@ namespace PDToolkit.Utility
         #region Private Functions
         private static void ObtainValues()
             {
-            _Att = new HorizontalDistance(-1, HorizontalUnits.Undefined);
-            _Xtt = new HorizontalDistance(-1, HorizontalUnits.Undefined);
-            _HalfAreaWidth = new HorizontalDistance(-1, HorizontalUnits.Undefined);
+            _Att = new HorizontalDistance(-1, HorizontalUnits.NotSpecified);
+            _Xtt = new HorizontalDistance(-1, HorizontalUnits.NotSpecified);
+            _HalfAreaWidth = new HorizontalDistance(-1, HorizontalUnits.NotSpecified);
             _AvailablePhases.Clear();
             switch (_NavigationSpecification)
                 {
@@ -338,9 +338,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(7408, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(5926, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(14820, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(7408, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(5926, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(14820, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -355,9 +355,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(4, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(3.2d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(8, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(4, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(3.2d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(8, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -372,9 +372,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(3704, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(2963, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(9260, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(3704, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(2963, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(9260, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -389,9 +389,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(2, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(5, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(2, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(5, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -406,21 +406,21 @@ namespace PDToolkit.Utility
                 {
                 // STAR/SID (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(6482, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(6482, HorizontalUnits.Metres);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.Metres);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -435,21 +435,21 @@ namespace PDToolkit.Utility
                 {
                 // STAR/SID (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(3.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(3.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -464,21 +464,21 @@ namespace PDToolkit.Utility
                 {
                 // STAR/SID (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.Metres);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4074, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4074, HorizontalUnits.Metres);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(3426, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(3426, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -493,21 +493,21 @@ namespace PDToolkit.Utility
                 {
                 // STAR/SID (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.2d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.2d, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.85d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.85d, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -522,9 +522,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (Continental)
                 case PhasesOfFlight_BasicGnssAmd6.EN_CONTINENTAL_REMOTE:
-                    _Xtt = new HorizontalDistance(3704, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(2964, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(9260, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(3704, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(2964, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(9260, HorizontalUnits.Metres);
                     break;
                 default:
                     break;
@@ -538,9 +538,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (Continental)
                 case PhasesOfFlight_BasicGnssAmd6.EN_CONTINENTAL_REMOTE:
-                    _Xtt = new HorizontalDistance(2, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(5, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(2, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(5, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     break;
@@ -554,27 +554,27 @@ namespace PDToolkit.Utility
                 {
                 // En-route (Continental)
                 case PhasesOfFlight_BasicGnssAmd6.EN_CONTINENTAL_REMOTE:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(6482, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(6482, HorizontalUnits.Metres);
                     break;
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(6482, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(6482, HorizontalUnits.Metres);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnssAmd6.STARSIDIFIAFMA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.Metres);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.SIDMA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -589,27 +589,27 @@ namespace PDToolkit.Utility
                 {
                 // En-route (Continental)
                 case PhasesOfFlight_BasicGnssAmd6.EN_CONTINENTAL_REMOTE:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(3.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(3.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(3.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(3.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnssAmd6.STARSIDIFIAFMA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.SIDMA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -625,14 +625,14 @@ namespace PDToolkit.Utility
                 // Approach Segments/ Enroute segment (VOR & NDB <56KM) +
                 // Approach Segments (with start of RNAV approach before 12NM)
                 case PhasesOfFlight_BasicGnssAmd6.FAF:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(2685, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(2685, HorizontalUnits.Metres);
                     break;
                 case PhasesOfFlight_BasicGnssAmd6.MAPt:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(1759, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(1759, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -648,14 +648,14 @@ namespace PDToolkit.Utility
                 // Approach Segments/ Enroute segment (VOR & NDB <56KM) +
                 // Approach Segments (with start of RNAV approach before 12NM)
                 case PhasesOfFlight_BasicGnssAmd6.FAF:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.45d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.45d, HorizontalUnits.NauticalMiles);
                     break;
                 case PhasesOfFlight_BasicGnssAmd6.MAPt:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(0.95d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(0.95d, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -671,22 +671,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(2685, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(2685, HorizontalUnits.Metres);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnssAmd6.STARSIDIFIAFMA_LTE_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(2130, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(2130, HorizontalUnits.Metres);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnssAmd6.SIDMA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(1482, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(1482, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -702,22 +702,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.45d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.45d, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnssAmd6.STARSIDIFIAFMA_LTE_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.15d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.15d, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnssAmd6.SIDMA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(0.80d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(0.80d, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -734,29 +734,29 @@ namespace PDToolkit.Utility
                 // and Approach segments
                 // (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.Metres);
                     break;
                 // Approach segments (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.FAF:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(2685, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(2685, HorizontalUnits.Metres);
                     break;
                 // Approach Segments (MAP – Start
                 // and Missed Approach (BARO-VNAV,
                 // Conventional RNAV, LNAV/VNAV and LP))
                 case PhasesOfFlight_BasicGnssAmd6.MAPt_INI_ST_MA_LP_LPV:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(1759, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(1759, HorizontalUnits.Metres);
                     break;
                 // Missed Approach (LNAV/VNAV and LP <28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -773,29 +773,29 @@ namespace PDToolkit.Utility
                 // and Approach segments
                 // (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // Approach segments (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.FAF:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.45d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.45d, HorizontalUnits.NauticalMiles);
                     break;
                 // Approach Segments (MAP – Start
                 // and Missed Approach (BARO-VNAV,
                 // Conventional RNAV, LNAV/VNAV and LP))
                 case PhasesOfFlight_BasicGnssAmd6.MAPt_INI_ST_MA_LP_LPV:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(0.95d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(0.95d, HorizontalUnits.NauticalMiles);
                     break;
                 // Missed Approach (LNAV/VNAV and LP <28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2d, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -812,29 +812,29 @@ namespace PDToolkit.Utility
                 // and Approach segments
                 // (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4074, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4074, HorizontalUnits.Metres);
                     break;
                 // Approach segments (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.FAF:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(2130, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(2130, HorizontalUnits.Metres);
                     break;
                 // Approach Segments (MAP – Start
                 // and Missed Approach (BARO-VNAV,
                 // Conventional RNAV, LNAV/VNAV and LP))
                 case PhasesOfFlight_BasicGnssAmd6.MAPt_INI_ST_MA_LP_LPV:
-                    _Xtt = new HorizontalDistance(556, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(444, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(1482, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(556, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(444, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(1482, HorizontalUnits.Metres);
                     break;
                 // Missed Approach (LNAV/VNAV and LP <28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(3426, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(3426, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -851,29 +851,29 @@ namespace PDToolkit.Utility
                 // and Approach segments
                 // (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.2d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.2d, HorizontalUnits.NauticalMiles);
                     break;
                 // Approach segments (BARO-VNAV and CONVENTIONAL RNAV)
                 case PhasesOfFlight_BasicGnssAmd6.FAF:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.15d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.15d, HorizontalUnits.NauticalMiles);
                     break;
                 // Approach Segments (MAP – Start
                 // and Missed Approach (BARO-VNAV,
                 // Conventional RNAV, LNAV/VNAV and LP))
                 case PhasesOfFlight_BasicGnssAmd6.MAPt_INI_ST_MA_LP_LPV:
-                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(0.80d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(0.80d, HorizontalUnits.NauticalMiles);
                     break;
                 // Missed Approach (LNAV/VNAV and LP <28 KM)
                 case PhasesOfFlight_BasicGnssAmd6.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.85d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.85d, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -889,22 +889,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(3704, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(2963, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(9260, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(3704, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(2963, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(9260, HorizontalUnits.Metres);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnssAmd6.STARIFIAFSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4630, HorizontalUnits.Metres);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1482, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1482, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(3704, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -920,22 +920,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(2d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(2d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(5d, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnssAmd6.STARIFIAFSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5d, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -951,22 +951,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(3700, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(2960, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(7400, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(3700, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(2960, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(7400, HorizontalUnits.Metres);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnssAmd6.STARIFIAFSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1850, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1480, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(4070, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1850, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1480, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(4070, HorizontalUnits.Metres);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1850, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(1480, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(3420, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(1850, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(1480, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(3420, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -982,22 +982,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(2d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(4, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(2d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(1.6d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(4, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnssAmd6.STARIFIAFSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.2d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.2d, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnssAmd6.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.85d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.85d, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1012,9 +1012,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(4650, HorizontalUnits.m);
-                    _Att = new HorizontalDistance(3720, HorizontalUnits.m);
-                    _HalfAreaWidth = new HorizontalDistance(10690, HorizontalUnits.m);
+                    _Xtt = new HorizontalDistance(4650, HorizontalUnits.Metres);
+                    _Att = new HorizontalDistance(3720, HorizontalUnits.Metres);
+                    _HalfAreaWidth = new HorizontalDistance(10690, HorizontalUnits.Metres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1029,9 +1029,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnssAmd6.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(2.51d, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(2.01d, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(5.77d, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(2.51d, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(2.01d, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(5.77d, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1110,9 +1110,9 @@ namespace PDToolkit.Utility
 
         private static void ObtainValues()
             {
-            _Att = new HorizontalDistance(-1, HorizontalUnits.Undefined);
-            _Xtt = new HorizontalDistance(-1, HorizontalUnits.Undefined);
-            _HalfAreaWidth = new HorizontalDistance(-1, HorizontalUnits.Undefined);
+            _Att = new HorizontalDistance(-1, HorizontalUnits.NotSpecified);
+            _Xtt = new HorizontalDistance(-1, HorizontalUnits.NotSpecified);
+            _HalfAreaWidth = new HorizontalDistance(-1, HorizontalUnits.NotSpecified);
             _AvailablePhases.Clear();
             switch (_NavigationSpecification)
                 {
@@ -1282,9 +1282,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(7.41, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(5.93, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(14.82, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(7.41, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(5.93, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(14.82, HorizontalUnits.Kilometres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1299,9 +1299,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(4.0, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(3.2, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(8.0, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(4.0, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(3.2, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(8.0, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1316,21 +1316,21 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85D, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48D, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(6.48D, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85D, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48D, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(6.48D, HorizontalUnits.Kilometres);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnss.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48D, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(4.63D, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48D, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(4.63D, HorizontalUnits.Kilometres);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnss.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85D, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48D, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(3.70D, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85D, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48D, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(3.70D, HorizontalUnits.Kilometres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1345,21 +1345,21 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(3.5D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(3.5D, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnss.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5D, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnss.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2D, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1374,21 +1374,21 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(4.63, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(4.63, HorizontalUnits.Kilometres);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnss.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(4.07, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(4.07, HorizontalUnits.Kilometres);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnss.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(3.43, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(3.43, HorizontalUnits.Kilometres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1403,21 +1403,21 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5D, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM)
                 case PhasesOfFlight_BasicGnss.STARSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.2D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.2D, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM)
                 case PhasesOfFlight_BasicGnss.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.85D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.85D, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1431,24 +1431,24 @@ namespace PDToolkit.Utility
             switch (_PhaseOfFlight)
                 {
                 case PhasesOfFlight_BasicGnss.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(4.63, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(4.63, HorizontalUnits.Kilometres);
                     break;
                 case PhasesOfFlight_BasicGnss.FAF:
-                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(0.44, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(2.69, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(0.44, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(2.69, HorizontalUnits.Kilometres);
                     break;
                 case PhasesOfFlight_BasicGnss.MAPt:
-                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(0.44, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(1.76, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(0.44, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(1.76, HorizontalUnits.Kilometres);
                     break;
                 case PhasesOfFlight_BasicGnss.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(3.70, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(3.70, HorizontalUnits.Kilometres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1462,24 +1462,24 @@ namespace PDToolkit.Utility
             switch (_PhaseOfFlight)
                 {
                 case PhasesOfFlight_BasicGnss.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5, HorizontalUnits.NauticalMiles);
                     break;
                 case PhasesOfFlight_BasicGnss.FAF:
-                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.45D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.45D, HorizontalUnits.NauticalMiles);
                     break;
                 case PhasesOfFlight_BasicGnss.MAPt:
-                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(0.95D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(0.95D, HorizontalUnits.NauticalMiles);
                     break;
                 case PhasesOfFlight_BasicGnss.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.0D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.0D, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1493,24 +1493,24 @@ namespace PDToolkit.Utility
             switch (_PhaseOfFlight)
                 {
                 case PhasesOfFlight_BasicGnss.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(4.07, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(4.07, HorizontalUnits.Kilometres);
                     break;
                 case PhasesOfFlight_BasicGnss.FAF:
-                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(0.44, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(2.13, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(0.44, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(2.13, HorizontalUnits.Kilometres);
                     break;
                 case PhasesOfFlight_BasicGnss.MAPt:
-                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(0.44, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(1.48, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(0.56, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(0.44, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
                     break;
                 case PhasesOfFlight_BasicGnss.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(3.43, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(3.43, HorizontalUnits.Kilometres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1524,24 +1524,24 @@ namespace PDToolkit.Utility
             switch (_PhaseOfFlight)
                 {
                 case PhasesOfFlight_BasicGnss.IF_IAF_MA_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.2D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.2D, HorizontalUnits.NauticalMiles);
                     break;
                 case PhasesOfFlight_BasicGnss.FAF:
-                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.15D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.15D, HorizontalUnits.NauticalMiles);
                     break;
                 case PhasesOfFlight_BasicGnss.MAPt:
-                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(0.8D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(0.3D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.24D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
                     break;
                 case PhasesOfFlight_BasicGnss.MA_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(1.85D, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1D, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8D, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(1.85D, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1557,22 +1557,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(3.7, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(2.96, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(9.26, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(3.7, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(2.96, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(9.26, HorizontalUnits.Kilometres);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnss.STARIFIAFSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(4.63, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(4.63, HorizontalUnits.Kilometres);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnss.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(1.48, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(3.7, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(1.85, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(1.48, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(3.7, HorizontalUnits.Kilometres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1588,22 +1588,22 @@ namespace PDToolkit.Utility
                 // En-route (START – ARP) and Approach segments
                 // until distance of 12NM [Note]
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(2.0, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(1.6, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(5.0, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(2.0, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(1.6, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(5.0, HorizontalUnits.NauticalMiles);
                     break;
                 // STAR/SID (ARP – 56 KM) and
                 // Approach segment (with RNAV start before 12NM*)
                 case PhasesOfFlight_BasicGnss.STARIFIAFSID_LT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.0, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.5, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1.0, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.5, HorizontalUnits.NauticalMiles);
                     break;
                 // SID (ARP – 28 KM) and Approach segment (VOR & NDB <56KM)
                 case PhasesOfFlight_BasicGnss.SID_LT_28KM_from_ARP:
-                    _Xtt = new HorizontalDistance(1.0, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(0.8, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(2.0, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(1.0, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(0.8, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(2.0, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1618,9 +1618,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(4.65, HorizontalUnits.km);
-                    _Att = new HorizontalDistance(3.72, HorizontalUnits.km);
-                    _HalfAreaWidth = new HorizontalDistance(10.69, HorizontalUnits.km);
+                    _Xtt = new HorizontalDistance(4.65, HorizontalUnits.Kilometres);
+                    _Att = new HorizontalDistance(3.72, HorizontalUnits.Kilometres);
+                    _HalfAreaWidth = new HorizontalDistance(10.69, HorizontalUnits.Kilometres);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1635,9 +1635,9 @@ namespace PDToolkit.Utility
                 {
                 // En-route (START – ARP)
                 case PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP:
-                    _Xtt = new HorizontalDistance(2.51, HorizontalUnits.nm);
-                    _Att = new HorizontalDistance(2.01, HorizontalUnits.nm);
-                    _HalfAreaWidth = new HorizontalDistance(5.77, HorizontalUnits.nm);
+                    _Xtt = new HorizontalDistance(2.51, HorizontalUnits.NauticalMiles);
+                    _Att = new HorizontalDistance(2.01, HorizontalUnits.NauticalMiles);
+                    _HalfAreaWidth = new HorizontalDistance(5.77, HorizontalUnits.NauticalMiles);
                     break;
                 default:
                     TableErrorLogMessage();
@@ -1702,13 +1702,13 @@ namespace PDToolkit.Utility
                     {
                     case IcaoPansOpsUnitsTable.Doc8168Si:
                         // 463 for aircraft that meet the MOPS DME/DME standard
-                        _PansopsDmeToleranceConst = new HorizontalDistance(0.46, HorizontalUnits.km);
-                        _TerpsDmeToleranceMinValue = new HorizontalDistance(0.5, HorizontalUnits.nm);
+                        _PansopsDmeToleranceConst = new HorizontalDistance(0.46, HorizontalUnits.Kilometres);
+                        _TerpsDmeToleranceMinValue = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
                         break;
                     case IcaoPansOpsUnitsTable.Doc8168NonSi:
                         // 463 for aircraft that meet the MOPS DME/DME standard
-                        _PansopsDmeToleranceConst = new HorizontalDistance(0.25, HorizontalUnits.nm);
-                        _TerpsDmeToleranceMinValue = new HorizontalDistance(0.5, HorizontalUnits.nm);
+                        _PansopsDmeToleranceConst = new HorizontalDistance(0.25, HorizontalUnits.NauticalMiles);
+                        _TerpsDmeToleranceMinValue = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
                         break;
                     case IcaoPansOpsUnitsTable.UserOverrideSi:
                         break;
@@ -1778,14 +1778,14 @@ namespace PDToolkit.Utility
                 switch (_Table)
                     {
                     case IcaoPansOpsUnitsTable.Doc8168Si:
-                        _RadioHorizon = new HorizontalDistance(4.11D, HorizontalUnits.km);
-                        _MaxDistance = new HorizontalDistance(370.4D, HorizontalUnits.km);
-                        _SystemTolerance = new HorizontalDistance(463, HorizontalUnits.m);
+                        _RadioHorizon = new HorizontalDistance(4.11D, HorizontalUnits.Kilometres);
+                        _MaxDistance = new HorizontalDistance(370.4D, HorizontalUnits.Kilometres);
+                        _SystemTolerance = new HorizontalDistance(463, HorizontalUnits.Metres);
                         break;
                     case IcaoPansOpsUnitsTable.Doc8168NonSi:
-                        _RadioHorizon = new HorizontalDistance(1.23D, HorizontalUnits.nm);
-                        _MaxDistance = new HorizontalDistance(200, HorizontalUnits.nm);
-                        _SystemTolerance = new HorizontalDistance(0.25D, HorizontalUnits.nm);
+                        _RadioHorizon = new HorizontalDistance(1.23D, HorizontalUnits.NauticalMiles);
+                        _MaxDistance = new HorizontalDistance(200, HorizontalUnits.NauticalMiles);
+                        _SystemTolerance = new HorizontalDistance(0.25D, HorizontalUnits.NauticalMiles);
                         break;
                     case IcaoPansOpsUnitsTable.UserOverrideSi:
                         break;
@@ -1859,48 +1859,48 @@ namespace PDToolkit.Utility
                 switch (_Table)
                     {
                     case IcaoPansOpsUnitsTable.Doc8168Si:
-                        _CatA_RadioAltimeter = new VerticalDistance(13, VerticalUnits.m);
-                        _CatB_RadioAltimeter = new VerticalDistance(18, VerticalUnits.m);
-                        _CatC_RadioAltimeter = new VerticalDistance(22, VerticalUnits.m);
-                        _CatD_RadioAltimeter = new VerticalDistance(26, VerticalUnits.m);
-                        _CatH_RadioAltimeter = new VerticalDistance(8, VerticalUnits.m);
-                        _CatA_PressureAltimeter = new VerticalDistance(40, VerticalUnits.m);
-                        _CatB_PressureAltimeter = new VerticalDistance(43, VerticalUnits.m);
-                        _CatC_PressureAltimeter = new VerticalDistance(46, VerticalUnits.m);
-                        _CatD_PressureAltimeter = new VerticalDistance(49, VerticalUnits.m);
-                        _CatH_PressureAltimeter = new VerticalDistance(35, VerticalUnits.m);
-                        _AirfieldElevationThreshold = new VerticalDistance(900, VerticalUnits.m);
+                        _CatA_RadioAltimeter = new VerticalDistance(13, VerticalUnits.Metres);
+                        _CatB_RadioAltimeter = new VerticalDistance(18, VerticalUnits.Metres);
+                        _CatC_RadioAltimeter = new VerticalDistance(22, VerticalUnits.Metres);
+                        _CatD_RadioAltimeter = new VerticalDistance(26, VerticalUnits.Metres);
+                        _CatH_RadioAltimeter = new VerticalDistance(8, VerticalUnits.Metres);
+                        _CatA_PressureAltimeter = new VerticalDistance(40, VerticalUnits.Metres);
+                        _CatB_PressureAltimeter = new VerticalDistance(43, VerticalUnits.Metres);
+                        _CatC_PressureAltimeter = new VerticalDistance(46, VerticalUnits.Metres);
+                        _CatD_PressureAltimeter = new VerticalDistance(49, VerticalUnits.Metres);
+                        _CatH_PressureAltimeter = new VerticalDistance(35, VerticalUnits.Metres);
+                        _AirfieldElevationThreshold = new VerticalDistance(900, VerticalUnits.Metres);
                         _AirfieldMarginIncreasePercent = 2;
-                        _AirfieldRadioMarginIncrease = new VerticalDistance(300, VerticalUnits.m);
+                        _AirfieldRadioMarginIncrease = new VerticalDistance(300, VerticalUnits.Metres);
                         _GlidePathThreshold = new Angle(3.2);
                         _GlidePathIncreasePercent = 5;
                         _GlidePathRadioMarginIncrease = new Angle(0.1);
-                        _ClimbThreshold = new HorizontalDistance(-900, HorizontalUnits.m); // value as negative
-                        _ClimbThresholdCatH = new HorizontalDistance(-700, HorizontalUnits.m); // value as negative;
-                        _DistanceThresholdToZCatAD = new HorizontalDistance(900, HorizontalUnits.m);
-                        _DistanceThresholdToZCatH = new HorizontalDistance(700, HorizontalUnits.m);
+                        _ClimbThreshold = new HorizontalDistance(-900, HorizontalUnits.Metres); // value as negative
+                        _ClimbThresholdCatH = new HorizontalDistance(-700, HorizontalUnits.Metres); // value as negative;
+                        _DistanceThresholdToZCatAD = new HorizontalDistance(900, HorizontalUnits.Metres);
+                        _DistanceThresholdToZCatH = new HorizontalDistance(700, HorizontalUnits.Metres);
                         break;
                     case IcaoPansOpsUnitsTable.Doc8168NonSi:
-                        _CatA_RadioAltimeter = new VerticalDistance(42, VerticalUnits.ft);
-                        _CatB_RadioAltimeter = new VerticalDistance(59, VerticalUnits.ft);
-                        _CatC_RadioAltimeter = new VerticalDistance(71, VerticalUnits.ft);
-                        _CatD_RadioAltimeter = new VerticalDistance(85, VerticalUnits.ft);
-                        _CatH_RadioAltimeter = new VerticalDistance(25, VerticalUnits.ft);
-                        _CatA_PressureAltimeter = new VerticalDistance(130, VerticalUnits.ft);
-                        _CatB_PressureAltimeter = new VerticalDistance(142, VerticalUnits.ft);
-                        _CatC_PressureAltimeter = new VerticalDistance(150, VerticalUnits.ft);
-                        _CatD_PressureAltimeter = new VerticalDistance(161, VerticalUnits.ft);
-                        _CatH_PressureAltimeter = new VerticalDistance(115, VerticalUnits.ft);
-                        _AirfieldElevationThreshold = new VerticalDistance(2953, VerticalUnits.ft);
+                        _CatA_RadioAltimeter = new VerticalDistance(42, VerticalUnits.Feet);
+                        _CatB_RadioAltimeter = new VerticalDistance(59, VerticalUnits.Feet);
+                        _CatC_RadioAltimeter = new VerticalDistance(71, VerticalUnits.Feet);
+                        _CatD_RadioAltimeter = new VerticalDistance(85, VerticalUnits.Feet);
+                        _CatH_RadioAltimeter = new VerticalDistance(25, VerticalUnits.Feet);
+                        _CatA_PressureAltimeter = new VerticalDistance(130, VerticalUnits.Feet);
+                        _CatB_PressureAltimeter = new VerticalDistance(142, VerticalUnits.Feet);
+                        _CatC_PressureAltimeter = new VerticalDistance(150, VerticalUnits.Feet);
+                        _CatD_PressureAltimeter = new VerticalDistance(161, VerticalUnits.Feet);
+                        _CatH_PressureAltimeter = new VerticalDistance(115, VerticalUnits.Feet);
+                        _AirfieldElevationThreshold = new VerticalDistance(2953, VerticalUnits.Feet);
                         _AirfieldMarginIncreasePercent = 2;
-                        _AirfieldRadioMarginIncrease = new VerticalDistance(984, VerticalUnits.ft);
+                        _AirfieldRadioMarginIncrease = new VerticalDistance(984, VerticalUnits.Feet);
                         _GlidePathThreshold = new Angle(3.2);
                         _GlidePathIncreasePercent = 5;
                         _GlidePathRadioMarginIncrease = new Angle(0.1);
-                        _ClimbThreshold = new HorizontalDistance(-900, HorizontalUnits.m); // value as negative
-                        _ClimbThresholdCatH = new HorizontalDistance(-700, HorizontalUnits.m); // value as negative;
-                        _DistanceThresholdToZCatAD = new HorizontalDistance(900, HorizontalUnits.m);
-                        _DistanceThresholdToZCatH = new HorizontalDistance(700, HorizontalUnits.m);
+                        _ClimbThreshold = new HorizontalDistance(-900, HorizontalUnits.Metres); // value as negative
+                        _ClimbThresholdCatH = new HorizontalDistance(-700, HorizontalUnits.Metres); // value as negative;
+                        _DistanceThresholdToZCatAD = new HorizontalDistance(900, HorizontalUnits.Metres);
+                        _DistanceThresholdToZCatH = new HorizontalDistance(700, HorizontalUnits.Metres);
                         break;
                     case IcaoPansOpsUnitsTable.UserOverrideSi:
                         break;
@@ -2041,46 +2041,46 @@ namespace PDToolkit.Utility
                 switch (_Table)
                     {
                     case IcaoPansOpsUnitsTable.Doc8168Si:
-                        _EnrouteDepArp_FteRnav5 = new HorizontalDistance(4630, HorizontalUnits.m);
-                        _EnrouteDepArp_FteRnav4 = new HorizontalDistance(3704, HorizontalUnits.m);
-                        _EnrouteDepArp_FteRnav2 = new HorizontalDistance(1852, HorizontalUnits.m);
-                        _EnrouteDepArp_FteRnav1 = new HorizontalDistance(926, HorizontalUnits.m);
-                        _EnrouteDepArp_FteBasicRnp1 = new HorizontalDistance(926, HorizontalUnits.m);
-                        _Terminal_FteRnav2 = new HorizontalDistance(1852, HorizontalUnits.m);
-                        _Terminal_FteRnav1 = new HorizontalDistance(926, HorizontalUnits.m);
-                        _Terminal_FteBasicRnp1 = new HorizontalDistance(926, HorizontalUnits.m);
-                        _Terminal_FteRnpApch = new HorizontalDistance(926, HorizontalUnits.m);
-                        _FinalApproach_FteRnpApch = new HorizontalDistance(463, HorizontalUnits.m);
-                        _MissedApproach_FteRnpApch = new HorizontalDistance(926, HorizontalUnits.m);
-                        _EnrouteDepArp_BvCatAE = new HorizontalDistance(3704, HorizontalUnits.m);
-                        _EnrouteDepArp_BvCatH = new HorizontalDistance(1852, HorizontalUnits.m);
-                        _Terminal_BvCatAE = new HorizontalDistance(1852, HorizontalUnits.m);
-                        _Terminal_BvCatH = new HorizontalDistance(1296, HorizontalUnits.m);
-                        _FinalApproach_BvCatAE = new HorizontalDistance(926, HorizontalUnits.m);
-                        _FinalApproach_BvCatH = new HorizontalDistance(648, HorizontalUnits.m);
-                        _MissedApproach_BvCatAE = new HorizontalDistance(926, HorizontalUnits.m);
-                        _MissedApproach_BvCatH = new HorizontalDistance(648, HorizontalUnits.m);
+                        _EnrouteDepArp_FteRnav5 = new HorizontalDistance(4630, HorizontalUnits.Metres);
+                        _EnrouteDepArp_FteRnav4 = new HorizontalDistance(3704, HorizontalUnits.Metres);
+                        _EnrouteDepArp_FteRnav2 = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                        _EnrouteDepArp_FteRnav1 = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _EnrouteDepArp_FteBasicRnp1 = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _Terminal_FteRnav2 = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                        _Terminal_FteRnav1 = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _Terminal_FteBasicRnp1 = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _Terminal_FteRnpApch = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _FinalApproach_FteRnpApch = new HorizontalDistance(463, HorizontalUnits.Metres);
+                        _MissedApproach_FteRnpApch = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _EnrouteDepArp_BvCatAE = new HorizontalDistance(3704, HorizontalUnits.Metres);
+                        _EnrouteDepArp_BvCatH = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                        _Terminal_BvCatAE = new HorizontalDistance(1852, HorizontalUnits.Metres);
+                        _Terminal_BvCatH = new HorizontalDistance(1296, HorizontalUnits.Metres);
+                        _FinalApproach_BvCatAE = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _FinalApproach_BvCatH = new HorizontalDistance(648, HorizontalUnits.Metres);
+                        _MissedApproach_BvCatAE = new HorizontalDistance(926, HorizontalUnits.Metres);
+                        _MissedApproach_BvCatH = new HorizontalDistance(648, HorizontalUnits.Metres);
                         break;
                     case IcaoPansOpsUnitsTable.Doc8168NonSi:
-                        _EnrouteDepArp_FteRnav5 = new HorizontalDistance(2.5, HorizontalUnits.nm);
-                        _EnrouteDepArp_FteRnav4 = new HorizontalDistance(2, HorizontalUnits.nm);
-                        _EnrouteDepArp_FteRnav2 = new HorizontalDistance(1, HorizontalUnits.nm);
-                        _EnrouteDepArp_FteRnav1 = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _EnrouteDepArp_FteBasicRnp1 = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _Terminal_FteRnav2 = new HorizontalDistance(1, HorizontalUnits.nm);
-                        _Terminal_FteRnav1 = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _Terminal_FteBasicRnp1 = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _Terminal_FteRnpApch = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _FinalApproach_FteRnpApch = new HorizontalDistance(0.25, HorizontalUnits.nm);
-                        _MissedApproach_FteRnpApch = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _EnrouteDepArp_BvCatAE = new HorizontalDistance(2, HorizontalUnits.nm);
-                        _EnrouteDepArp_BvCatH = new HorizontalDistance(1, HorizontalUnits.nm);
-                        _Terminal_BvCatAE = new HorizontalDistance(1, HorizontalUnits.nm);
-                        _Terminal_BvCatH = new HorizontalDistance(0.7, HorizontalUnits.nm);
-                        _FinalApproach_BvCatAE = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _FinalApproach_BvCatH = new HorizontalDistance(0.35, HorizontalUnits.nm);
-                        _MissedApproach_BvCatAE = new HorizontalDistance(0.5, HorizontalUnits.nm);
-                        _MissedApproach_BvCatH = new HorizontalDistance(0.35, HorizontalUnits.nm);
+                        _EnrouteDepArp_FteRnav5 = new HorizontalDistance(2.5, HorizontalUnits.NauticalMiles);
+                        _EnrouteDepArp_FteRnav4 = new HorizontalDistance(2, HorizontalUnits.NauticalMiles);
+                        _EnrouteDepArp_FteRnav2 = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                        _EnrouteDepArp_FteRnav1 = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _EnrouteDepArp_FteBasicRnp1 = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _Terminal_FteRnav2 = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                        _Terminal_FteRnav1 = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _Terminal_FteBasicRnp1 = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _Terminal_FteRnpApch = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _FinalApproach_FteRnpApch = new HorizontalDistance(0.25, HorizontalUnits.NauticalMiles);
+                        _MissedApproach_FteRnpApch = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _EnrouteDepArp_BvCatAE = new HorizontalDistance(2, HorizontalUnits.NauticalMiles);
+                        _EnrouteDepArp_BvCatH = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                        _Terminal_BvCatAE = new HorizontalDistance(1, HorizontalUnits.NauticalMiles);
+                        _Terminal_BvCatH = new HorizontalDistance(0.7, HorizontalUnits.NauticalMiles);
+                        _FinalApproach_BvCatAE = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _FinalApproach_BvCatH = new HorizontalDistance(0.35, HorizontalUnits.NauticalMiles);
+                        _MissedApproach_BvCatAE = new HorizontalDistance(0.5, HorizontalUnits.NauticalMiles);
+                        _MissedApproach_BvCatH = new HorizontalDistance(0.35, HorizontalUnits.NauticalMiles);
                         break;
                     case IcaoPansOpsUnitsTable.UserOverrideSi:
                         break;

@@ -1,11 +1,7 @@
 using System;
 using PDToolkit.Geometry;
-using PDToolkit.Custom;
-using PDToolkit.DebugTools;
 using PDToolkit.Cad;
 using PDToolkit.Elements;
-using PDToolkit.Exceptions;
-using PDToolkit.Draw;
 using PDToolkit.Utility;
 
 namespace PDToolkit.Tools.PansOps
@@ -35,8 +31,8 @@ namespace PDToolkit.Tools.PansOps
             Name = "Wind Spiral";
             Version = ToolVersion;
 
-            _IAS.Type = SpeedType.Indicated;
-            _TAS.Type = SpeedType.True;
+            _IAS.Type = SpeedType.IndicatedAirSpeed;
+            _TAS.Type = SpeedType.TrueAirSpeed;
 
             _DrawToAngle = 90;
             SelectAngleOfBank = AngleOfBanks.Degree_25;
@@ -174,8 +170,8 @@ namespace PDToolkit.Tools.PansOps
         {
             if (_IsMetric)
             {
-                _r.Units = HorizontalUnits.Kilometers;
-                _E.Units = HorizontalUnits.Kilometers;
+                _r.Units = HorizontalUnits.Kilometres;
+                _E.Units = HorizontalUnits.Kilometres;
             }
             else
             {

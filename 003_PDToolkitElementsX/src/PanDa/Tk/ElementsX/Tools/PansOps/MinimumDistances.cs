@@ -62,7 +62,7 @@ namespace PDToolkit.Tools.PansOps
 			Version = ToolVersion;
 
 			// Default TAS
-			_Tas = new Speed(130, SpeedUnits.Kilometer, SpeedType.TAS);
+			_Tas = new Speed(130, SpeedUnits.KmPerHour, SpeedType.TrueAirSpeed);
 
 			_TrackAngleChangeIn = 50;
 			_TrackAngleChangeOut = 50;
