@@ -345,6 +345,14 @@ namespace PDToolkit.Geometry
         #region Methods
 
         /// <summary>
+        /// Formats the angle in decimal degrees.
+        /// </summary>
+        public override string ToString()
+        {
+            return ToString(AngularFormat.DecimalDegrees, false);
+        }
+
+        /// <summary>
         /// Formats the angle.
         /// </summary>
         /// <param name="format">The format.</param>
