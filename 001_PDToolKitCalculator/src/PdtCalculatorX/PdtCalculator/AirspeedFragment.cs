@@ -85,6 +85,7 @@ namespace PDToolKit.Calculator
 			{
 				//	determines if wind values are going to be recalculated
 				if (sender == edtAltitude) CalculateWind(spnWindTypes.SelectedItemPosition);
+				if (sender == edtWind) _Wind = edtWind.Text;
 				CalculateAll();
 			};
 
