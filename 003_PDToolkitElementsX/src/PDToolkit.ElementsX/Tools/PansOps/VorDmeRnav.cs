@@ -178,7 +178,7 @@ namespace PDToolkit.Tools.PansOps
 
             //Distance from the monitored INT to the reference VOR (D)
             _D.Value = Math.Sqrt(Math.Pow(convD1.Value, 2) + Math.Pow(convD2.Value, 2));
-            _D.Units = _D1.Units;
+            _D.Units = convD1.Units;
             _Dtt = CalculateDtt();
             _Theta.Value = convD1.Value == 0 ? Angle.DegreesToRadians(90) : Math.Atan(convD2.Value / convD1.Value);
             _Vt = convD1 - (_D * Math.Cos(_Theta + (Angle)Angle.DegreesToRadians(_VorAccuracy.Angle)));
@@ -239,7 +239,6 @@ namespace PDToolkit.Tools.PansOps
             var h1 = _Altitude;
             h1.Value = _IsMetric ? 4500 : 15000;
             var rad = IcaoPansOpsDmeDmeRnav.RadioHorizon;
-            _RadioHorizon = rad;
             if (rad.Units == HorizontalUnits.NauticalMiles)
             {
                 rad *= Math.Sqrt(h1.ConvertTo(VerticalUnits.Feet));
@@ -256,6 +255,7 @@ namespace PDToolkit.Tools.PansOps
             {
                 rad = IcaoPansOpsDmeDmeRnav.MaxDistance;
             }
+            _RadioHorizon = rad;
             return rad;
         }
 
