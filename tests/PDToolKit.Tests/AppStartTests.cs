@@ -12,18 +12,41 @@ namespace PDToolKit.Tests
 	[CollectionDefinition("Phone", DisableParallelization = true)]
 	public class PhoneCollection { }
 
+	/// <summary>A test that drives the app on the phone stand-in, with its own settings folder.</summary>
+	public abstract class PhoneTest : IDisposable
+	{
+		protected readonly string _Prefs = Directory.CreateTempSubdirectory("pdt-prefs").FullName;
+		protected readonly Phone _Phone = new Phone();
+
+		protected PhoneTest() => Environment.SetEnvironmentVariable("PDT_PREFS_DIR", _Prefs);
+
+		public virtual void Dispose() => Directory.Delete(_Prefs, true);
+
+		/// <summary>Starts the app, skips the splash, opens tool N from the drawer and runs the commands.</summary>
+		protected void Open(int tool, params string[] commands)
+		{
+			_Phone.Start();
+			Do("click btnSkip", "menu home", "item left_drawer " + tool);
+			Do(commands);
+		}
+
+		/// <summary>Runs the commands; an unknown view, a disabled one or a crash fails the test.</summary>
+		protected void Do(params string[] commands)
+		{
+			foreach (var command in commands)
+			{
+				var screen = _Phone.Do(command);
+				Assert.False(screen.StartsWith("error:") || screen.StartsWith("app stopped"), $"{command}: {screen}");
+			}
+		}
+	}
+
 	/// <summary>The app on the phone stand-in: splash news screen, skip to the main screen, the tool drawer.
 	/// The news URL is fixed in strings.xml (http://localhost:8080/news.html), so a page is served on port 8080.</summary>
 	[Collection("Phone")]
-	public class AppStartTests : IDisposable
+	public class AppStartTests : PhoneTest
 	{
 		const string News = "<html><head><title>x</title></head><body><h1>PANS-OPS news</h1><p>Amendment 9 &amp; more.</p></body></html>";
-		readonly string _Prefs = Directory.CreateTempSubdirectory("pdt-prefs").FullName;
-		readonly Phone _Phone = new Phone();
-
-		public AppStartTests() => Environment.SetEnvironmentVariable("PDT_PREFS_DIR", _Prefs);
-
-		public void Dispose() => Directory.Delete(_Prefs, true);
 
 		static HttpListener Serve(string page)
 		{

@@ -12,32 +12,12 @@ namespace PDToolKit.Tests
 	/// rate of turn R = 3431·tan(bank)/(π·TAS) °/s (at most 3), radius r = TAS/(20πR) NM, ICAO wind 2h+47 kt (h in 1000 ft),
 	/// 1 NM = 1852 m, 1 ft = 0.3048 m, 1 SM = 1609.344 m.</summary>
 	[Collection("Phone")]
-	public class BasicScreensTests : IDisposable
+	public class BasicScreensTests : PhoneTest
 	{
-		readonly string _Prefs = Directory.CreateTempSubdirectory("pdt-basic").FullName;
-		readonly Phone _Phone = new Phone();
-
-		public BasicScreensTests() => Environment.SetEnvironmentVariable("PDT_PREFS_DIR", _Prefs);
-
-		public void Dispose()
+		public override void Dispose()
 		{
-			Directory.Delete(_Prefs, true);
+			base.Dispose();
 			_Phone.Start("MainActivity"); // no settings file: the app's defaults are loaded again for the tests that follow
-		}
-
-		void Do(params string[] lines)
-		{
-			foreach (var line in lines)
-			{
-				var screen = _Phone.Do(line);
-				Assert.False(screen.StartsWith("error:") || screen.StartsWith("app stopped"), $"{line}: {screen}");
-			}
-		}
-
-		void Open(int tool)
-		{
-			_Phone.Start();
-			Do("click btnSkip", "menu home", "item left_drawer " + tool);
 		}
 
 		void AirspeedAt1000m(string isa) => Do("type edtAltitude 1000", "type edtIsa " + isa, "type edtIas 200", "enter edtIas");

@@ -11,23 +11,8 @@ namespace PDToolKit.Tests
 	/// <summary>RNAV (Basic GNSS, DME/DME, VOR/DME), OCH and Wind spiral driven from their screens (SI defaults: m, km, kt).
 	/// Expected values worked out by hand from the PANS-OPS formulas and tables.</summary>
 	[Collection("Phone")]
-	public class RnavOchWindScreensTests : IDisposable
+	public class RnavOchWindScreensTests : PhoneTest
 	{
-		readonly string _Prefs = Directory.CreateTempSubdirectory("pdt-prefs").FullName;
-		readonly Phone _Phone = new Phone();
-
-		public RnavOchWindScreensTests() => Environment.SetEnvironmentVariable("PDT_PREFS_DIR", _Prefs);
-
-		public void Dispose() => Directory.Delete(_Prefs, true);
-
-		void Open(int tool)
-		{
-			_Phone.Start();
-			_Phone.Do("click btnSkip");
-			_Phone.Do("menu home");
-			_Phone.Do("item left_drawer " + tool);
-		}
-
 		void Enter(string id, string text)
 		{
 			_Phone.Do($"type {id} {text}");

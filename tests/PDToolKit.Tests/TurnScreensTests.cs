@@ -15,32 +15,14 @@ namespace PDToolKit.Tests
 	/// dialogs, driven as a user does. Defaults: distances in m, altitudes in m, speeds in kt. Expected values from
 	/// Doc 8168: R = 3431·tanφ/(πV) ≤ 3 °/s (km/h: 6355), r = V/(20πR), TAS = IAS·171233·√(288+VAR−0.006496h)/(288−0.006496h)^2.628.</summary>
 	[Collection("Phone")]
-	public class TurnScreensTests : IDisposable
+	public class TurnScreensTests : PhoneTest
 	{
-		readonly string _Prefs = Directory.CreateTempSubdirectory("pdt-turn").FullName;
-		readonly Phone _Phone = new Phone();
-
-		public TurnScreensTests() => Environment.SetEnvironmentVariable("PDT_PREFS_DIR", _Prefs);
-
-		public void Dispose() => Directory.Delete(_Prefs, true);
-
 		static double Rad(double deg) => deg * Math.PI / 180;
 		static double Rate(double v, double bank, double c = 3431) => Math.Min(3, c * Math.Tan(Rad(bank)) / (Math.PI * v));
 		/// <summary>Radius of turn in metres for a TAS in kt (or km/h when metric).</summary>
 		static double Radius(double v, double bank, bool metric = false) => v / (20 * Math.PI * Rate(v, bank, metric ? 6355 : 3431)) * (metric ? 1000 : 1852);
 		static double Tas(double ias, double h, double var) => ias * 171233 * Math.Sqrt(288 + var - 0.006496 * h) / Math.Pow(288 - 0.006496 * h, 2.628);
 		static double Kt(double kt, double s) => kt * s / 3600 * 1852; // metres flown in s seconds
-
-		void Open(int tool, params string[] commands)
-		{
-			_Phone.Start();
-			_Phone.Do("click btnSkip");
-			_Phone.Do("menu home");
-			_Phone.Do("item left_drawer " + tool);
-			Do(commands);
-		}
-
-		void Do(params string[] commands) { foreach (var c in commands) _Phone.Do(c); }
 
 		double N(string id) => double.Parse(Regex.Match(_Phone.Text(id), @"^-?[0-9.]+").Value, CultureInfo.InvariantCulture);
 
