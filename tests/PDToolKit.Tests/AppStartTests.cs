@@ -39,6 +39,13 @@ namespace PDToolKit.Tests
 				Assert.False(screen.StartsWith("error:") || screen.StartsWith("app stopped"), $"{command}: {screen}");
 			}
 		}
+
+		/// <summary>Types text that is not a value and presses Enter: the field shows its error.</summary>
+		protected void Invalid(string id, string text)
+		{
+			Do($"type {id} {text}", $"enter {id}");
+			Assert.Equal("Invalid Input", _Phone.Error(id));
+		}
 	}
 
 	/// <summary>The app on the phone stand-in: splash news screen, skip to the main screen, the tool drawer.

@@ -39,8 +39,7 @@ namespace PDToolKit.Tests
 			Assert.Equal(("2.36°/s", "2687.1550 m"), (_Phone.Text("txtTurnRate"), _Phone.Text("txtTurnRadius")));
 			Assert.Equal("665.0851 m", _Phone.Text("txtFtt")); // 6 s at TAS
 
-			Do("type edtIsa abc", "enter edtIsa");
-			Assert.Equal("Invalid Input", _Phone.Error("edtIsa"));
+			Invalid("edtIsa", "abc");
 			Do("type edtIsa 0", "enter edtIsa");
 			Assert.Equal("209.949 kt", _Phone.Text("txtTas"));
 		}
@@ -69,8 +68,7 @@ namespace PDToolKit.Tests
 			AirspeedAt1000m(isa);
 			Do("select spnAngleType 4");
 			Assert.True(_Phone.Find("edtBankAngle").Enabled);
-			Do("type edtBankAngle x", "enter edtBankAngle");
-			Assert.Equal("Invalid Input", _Phone.Error("edtBankAngle"));
+			Invalid("edtBankAngle", "x");
 			Do("type edtBankAngle " + bank, "enter edtBankAngle");
 			Assert.Equal((rate, radius), (_Phone.Text("txtTurnRate"), _Phone.Text("txtTurnRadius")));
 		}
@@ -79,8 +77,7 @@ namespace PDToolKit.Tests
 		public void BasicScreensUnitConversionRejectsTextAndConvertsDms()
 		{
 			Open(2);
-			Do("type uom_km abc", "enter uom_km");
-			Assert.Equal("Invalid Input", _Phone.Error("uom_km"));
+			Invalid("uom_km", "abc");
 			Do("type uom_km 1.852", "leave uom_km");
 			Assert.Equal(("1.000", "1852.0000"), (_Phone.Text("uom_nm"), _Phone.Text("uom_mt")));
 
@@ -113,8 +110,7 @@ namespace PDToolKit.Tests
 			Assert.Equal(("5", false), (_Phone.Text("edtPercent"), _Phone.Find("edtDistance").Enabled));
 			Do("type edtHeight 300", "enter edtHeight");
 			Assert.Equal("6000.0000 m", _Phone.Text("edtDistance"));
-			Do("type edtHeight abc", "enter edtHeight");
-			Assert.Equal("Invalid Input", _Phone.Error("edtHeight"));
+			Invalid("edtHeight", "abc");
 			Do("type edtHeight 150", "enter edtHeight");
 			Assert.Equal("3000.0000 m", _Phone.Text("edtDistance"));
 		}

@@ -63,8 +63,7 @@ namespace PDToolKit.Tests
 			_Phone.Do("click txtDmeDmeConstants");
 			Assert.Null(_Phone.Find("tblDmeDmeConstants"));
 
-			Enter("edtDmeDmeAat", "abc");
-			Assert.Equal("Invalid Input", _Phone.Error("edtDmeDmeAat"));
+			Invalid("edtDmeDmeAat", "abc");
 			Enter("edtDmeDmeAat", "1000");
 			Shows("txtDmeDmeXtt", "txtDmeDmeAtt", "txtDmeDmeHalfAw", "1.163 km", "0.703 km", "3.596 km");
 		}
@@ -92,8 +91,7 @@ namespace PDToolKit.Tests
 			_Phone.Do("click txtVorDmeInterim");
 			Assert.Null(_Phone.Find("tblVorDmeInterim"));
 
-			Enter("edtVorDmeD1", "xyz");
-			Assert.Equal("Invalid Input", _Phone.Error("edtVorDmeD1"));
+			Invalid("edtVorDmeD1", "xyz");
 			Enter("edtVorDmeD1", "20000"); // metres, the default unit: the same point
 			Shows("txtVorDmeAtt", "txtVorDmeXtt", "txtVorDmeHalfAw", "1.696 km", "4.772 km", "9.010 km");
 		}
@@ -116,8 +114,7 @@ namespace PDToolKit.Tests
 			_Phone.Do("click txtConstants");
 			Assert.Null(_Phone.Find("tblConstants"));
 
-			Enter("edtGlideSlope", "abc");
-			Assert.Equal("Invalid Input", _Phone.Error("edtGlideSlope"));
+			Invalid("edtGlideSlope", "abc");
 			Enter("edtGlideSlope", "3.5");
 			Shows("txtMarginRadioA", "txtMarginPressureA", "txtRadioC", "txtMarginPressureC", "txtMarginRadioD", "txtMarginRadioH",
 				"15.000 m", "42.000 m", "126.000 m", "50.000 m", "30.000 m", "10.000 m"); // 1.95→2, 3.3→4, 3.9→4, 1.2→2
@@ -150,8 +147,7 @@ namespace PDToolKit.Tests
 			Assert.Equal("30.000 kt", _Phone.Text("edtWind"));
 			Near("edtDiameter", 840.087);
 
-			Enter("edtIas", "abc");
-			Assert.Equal("Invalid Input", _Phone.Error("edtIas"));
+			Invalid("edtIas", "abc");
 			Enter("edtIas", "200");
 			Near("edtDiameter", 840.087);
 		}

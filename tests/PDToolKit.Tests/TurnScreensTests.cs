@@ -28,12 +28,6 @@ namespace PDToolKit.Tests
 
 		void Near(double expected, string id, double tolerance = 0.01) => Assert.InRange(N(id), expected - tolerance, expected + tolerance);
 
-		void Invalid(string id, string text)
-		{
-			Do($"type {id} {text}", $"enter {id}");
-			Assert.Equal("Invalid Input", _Phone.Error(id));
-		}
-
 		[Fact]
 		public void MinimumDistanceGivesTurnAndStabilisationDistances()
 		{

@@ -375,9 +375,8 @@ namespace PDToolkit.Geometry
                     return CustomFormat.ToString(Resources.AngleInDecimalDegreesWestEast, _NumberDecimalDigitsForDegrees, abs, direction);
 
                 case AngularFormat.DegreesDecimalMinutes:
-                    decimal minutes = Math.Round((abs - Math.Truncate(abs)) * 60.0M, _NumberDecimalDigitsForSeconds);
-                    decimal degrees = Math.Truncate(abs) + (minutes == 60.0M ? 1 : 0);
-                    return CustomFormat.ToString(Resources.AngleInDegreesDecimalMinutes, _NumberDecimalDigitsForSeconds, degrees, minutes % 60.0M, direction);
+                    decimal minutes = Math.Round(abs * 60.0M, _NumberDecimalDigitsForSeconds);
+                    return CustomFormat.ToString(Resources.AngleInDegreesDecimalMinutes, _NumberDecimalDigitsForSeconds, Math.Truncate(minutes / 60.0M), minutes % 60.0M, direction);
 
                 case AngularFormat.CadDegreesMinutesSeconds:
                     int[] dmsCad = SplitSeconds(Math.Abs(_Value), out decimal secondsCad);
