@@ -224,7 +224,6 @@ namespace Device
 				if (v is TextView t)
 				{
 					line.Append($" \"{t.Text}\"");
-					if (t.Text == "" && v.Hint != null) line.Append($" hint \"{v.Hint}\"");
 					if (t.Icon != null) line.Append($" icon {t.Icon}");
 					if (t.Error != null) line.Append($" [error: {t.Error}]");
 				}

@@ -29,7 +29,6 @@ namespace Android.App
 		internal FrameLayout Content;
 		internal readonly List<Android.Support.V4.App.DialogFragment> Dialogs = new List<Android.Support.V4.App.DialogFragment>();
 		internal readonly Menu Menu = new Menu();
-		internal Result? ResultCode;
 
 		public ActionBar ActionBar => _ActionBar ??= new ActionBar();
 		public MenuInflater MenuInflater => new MenuInflater();
@@ -52,7 +51,7 @@ namespace Android.App
 
 		public void Finish() => Host.Post(() => Host.Finish(this));
 
-		public void SetResult(Result resultCode) => ResultCode = resultCode;
+		public void SetResult(Result resultCode) { }
 
 		internal void Create()
 		{

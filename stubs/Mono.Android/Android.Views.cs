@@ -19,7 +19,7 @@ namespace Android.Views
 	public class View
 	{
 		internal const int FixedSize = 100; // what measuring gives on this phone
-		internal string Kind, IdName, Hint;
+		internal string Kind, IdName;
 		internal ViewGroup Parent;
 		IOnKeyListener _KeyListener;
 
@@ -31,7 +31,7 @@ namespace Android.Views
 		public bool Enabled { get; set; } = true;
 		public bool Focusable { get; set; }
 		public ViewStates Visibility { get; set; }
-		public ViewGroup.LayoutParams LayoutParameters { get; set; } = new ViewGroup.LayoutParams(-2, -2);
+		public ViewGroup.LayoutParams LayoutParameters { get; set; } = new ViewGroup.LayoutParams();
 		public int MeasuredHeight { get; private set; }
 		public int Height => LayoutParameters.Height >= 0 ? LayoutParameters.Height : FixedSize;
 
@@ -114,9 +114,7 @@ namespace Android.Views
 
 		public class LayoutParams
 		{
-			internal int Width;
-			public LayoutParams(int width, int height) { Width = width; Height = height; }
-			public int Height { get; set; }
+			public int Height { get; set; } = -2; // wrap_content
 		}
 	}
 
@@ -192,13 +190,7 @@ namespace Android.Views
 			if (Attr(e, "enabled") == "false") v.Enabled = false;
 			if (Attr(e, "focusable") is string focusable) v.Focusable = focusable == "true";
 			v.Visibility = Attr(e, "visibility") switch { "gone" => ViewStates.Gone, "invisible" => ViewStates.Invisible, _ => ViewStates.Visible };
-			v.LayoutParameters = new ViewGroup.LayoutParams(Size(Attr(e, "layout_width")), Size(Attr(e, "layout_height")));
-			v.Hint = Host.Resolve(Attr(e, "hint"));
-			if (v is TextView t)
-			{
-				t.Text = Host.Resolve(Attr(e, "text"));
-				t.InputType = Attr(e, "inputType");
-			}
+			if (v is TextView t) t.Text = Host.Resolve(Attr(e, "text"));
 			if (v is CompoundButton b) b.IsOn = Attr(e, "checked") == "true";
 			if (Attr(e, "entries") is string entries && v is AdapterView a)
 				a.SetItems(new ArrayAdapter<string>(c, 0, Host.Array(entries.Split('/').Last())));
@@ -207,12 +199,5 @@ namespace Android.Views
 			if (v is RadioGroup r) r.CheckedRadioButtonId = r.Children.OfType<RadioButton>().FirstOrDefault(x => x.Checked)?.Id ?? -1;
 			return v;
 		}
-
-		static int Size(string value) => value switch
-		{
-			null or "wrap_content" => -2,
-			"match_parent" or "fill_parent" => -1,
-			_ => int.TryParse(new string(value.TakeWhile(char.IsDigit).ToArray()), out int n) ? n : -2
-		};
 	}
 }

@@ -5,14 +5,13 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using Android.Content;
 using Android.StandIn;
 using Android.Views;
 
 namespace Android.Webkit
 {
-	public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6, Timeout = -8, UnsupportedScheme = -10, BadUrl = -12 }
+	public enum ClientError { Unknown = -1 }
 
 	public class WebSettings
 	{
@@ -54,28 +53,15 @@ namespace Android.Webkit
 
 		void Fetch(string url)
 		{
-			if (!Uri.TryCreate(url, UriKind.Absolute, out var uri)) { Fail(ClientError.BadUrl, "net::ERR_INVALID_URL", url); return; }
-			if (uri.Scheme != "http" && uri.Scheme != "https") { Fail(ClientError.UnsupportedScheme, "net::ERR_UNKNOWN_URL_SCHEME", url); return; }
 			string html;
-			try { html = _Http.GetAsync(uri).Result.Content.ReadAsStringAsync().Result; }
-			catch (AggregateException e) when (e.InnerException is HttpRequestException h)
+			try { html = _Http.GetAsync(url).Result.Content.ReadAsStringAsync().Result; }
+			catch (Exception e)
 			{
-				bool lookup = h.HttpRequestError == HttpRequestError.NameResolutionError;
-				Fail(lookup ? ClientError.HostLookup : ClientError.Connect, lookup ? "net::ERR_NAME_NOT_RESOLVED" : "net::ERR_CONNECTION_REFUSED", url);
-				return;
-			}
-			catch (AggregateException e) when (e.InnerException is TaskCanceledException)
-			{
-				Fail(ClientError.Timeout, "net::ERR_TIMED_OUT", url);
+				Page = "Webpage not available";
+				_Client?.OnReceivedError(this, ClientError.Unknown, e.GetBaseException().Message, url);
 				return;
 			}
 			if (Url == url) Page = Text(html);
-		}
-
-		void Fail(ClientError error, string description, string url)
-		{
-			Page = "Webpage not available\n" + description;
-			_Client?.OnReceivedError(this, error, description, url);
 		}
 
 		/// <summary>The text a reader sees on the page: no head, scripts or tags; one line per block.</summary>

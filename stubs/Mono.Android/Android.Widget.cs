@@ -13,7 +13,7 @@ namespace Android.Widget
 	public class TextView : View
 	{
 		string _Text = "";
-		internal string Error, Icon, InputType;
+		internal string Error, Icon;
 
 		public TextView(Context context) : base(context) { }
 

@@ -83,6 +83,8 @@ namespace PDToolKit.Tests
 
 			Do("tab angle", "type deg 10", "type min 30", "type sec 36", "enter sec");
 			Assert.Equal(("10.510", "0.18"), (_Phone.Text("decdeg"), _Phone.Text("radians")));
+			Do("type radians 0.523598775", "enter radians"); // 29° 59' 59.99999": the rounded seconds carry into minutes and degrees
+			Assert.Equal(("30.000", "30", "0", "0.000"), (_Phone.Text("decdeg"), _Phone.Text("deg"), _Phone.Text("min"), _Phone.Text("sec")));
 		}
 
 		[Theory]

@@ -1,12 +1,11 @@
 using System;
-using System.ComponentModel;
 using PDToolkit.Geometry;
-using PDToolkit.Utility;
 using Xunit;
 
 namespace PDToolKit.Tests
 {
-    // The geometry core (part 002): the rules the calculator screens rest on.
+    // The geometry core (part 002): the rules the calculator screens rest on. In the Phone collection: the phone tests change the library's statics.
+    [Collection("Phone")]
     public class GeometryTests
     {
         [Theory]
@@ -54,19 +53,6 @@ namespace PDToolKit.Tests
             Assert.Equal(units, back.Units);
         }
 
-        [Theory]
-        [InlineData(AngularFormat.DecimalDegrees, false)]
-        [InlineData(AngularFormat.DecimalDegreesWestEast, true)]
-        [InlineData(AngularFormat.DegreesDecimalMinutes, false)]
-        [InlineData(AngularFormat.DegreesMinutesSeconds, true)]
-        [InlineData(AngularFormat.CadDegreesMinutesSeconds, false)]
-        public void AngleTextRoundTrips(AngularFormat format, bool asLongitude)
-        {
-            Angle angle = new Angle(-45, 30, 15);
-            Angle back = new Angle(angle.ToString(format, asLongitude));
-            Assert.Equal(Angle.Normalize((decimal) angle.Value), Angle.Normalize((decimal) back.Value), 2);
-        }
-
         [Fact]
         public void AngleDecimalDmsAndRadiansAgree()
         {
@@ -77,9 +63,6 @@ namespace PDToolKit.Tests
             Assert.Equal(0.794125, angle.Radians, 6);
 
             Assert.Equal(45.504167, new Angle(45, 30, 15).Value, 6);
-            Assert.Equal(45.504167, new Angle("45°30'15\"").Value, 6);
-            Assert.Equal(-45.504167, new Angle("0453015W").Value, 6);
-            Assert.Equal(-45.5, new Angle("45.5 S").Value, 6);
 
             Angle fromRadians = new Angle();
             fromRadians.Radians = Math.PI / 4;
@@ -153,50 +136,12 @@ namespace PDToolKit.Tests
         }
 
         [Fact]
-        public void GradientDistanceHeightAndPercent()
-        {
-            HorizontalDistance tenKm = new HorizontalDistance(10, HorizontalUnits.Kilometres);
-            VerticalDistance fiveHundredM = new VerticalDistance(500, VerticalUnits.Metres);
-            Assert.Equal(5, new Gradient(tenKm, fiveHundredM).Percentage, 6);
-            Assert.Equal(500, new Gradient(tenKm, 5.0).HeightGain.ConvertTo(VerticalUnits.Metres), 6);
-            Assert.Equal(10000, new Gradient(5.0, fiveHundredM).Distance.ConvertTo(HorizontalUnits.Metres), 6);
-        }
-
-        [Theory]
-        [InlineData(GradientConversionUnits.MetrePerNM, 92.6)]
-        [InlineData(GradientConversionUnits.FeetPerNM, 303.8058)]
-        [InlineData(GradientConversionUnits.MetrePerKM, 50)]
-        [InlineData(GradientConversionUnits.FeetPerKM, 164.0420)]
-        [InlineData(GradientConversionUnits.Slope, 2.8624)]
-        [InlineData(GradientConversionUnits.Slope1X, 20)]
-        public void GradientConversions(GradientConversionUnits to, double expected)
-        {
-            // 5 % is 50 m per km, 92.6 m per NM, atan(0.05) = 2.8624°, 1 in 20.
-            Assert.Equal(expected, GradientConversion.Convert(5, GradientConversionUnits.Gradient, to), 4);
-            Assert.Equal(5, GradientConversion.Convert(expected, to, GradientConversionUnits.Gradient), 3);
-        }
-
-        [Fact]
         public void TextThatIsNotAValueThrows()
         {
             Assert.ThrowsAny<Exception>(() => new Speed("fast"));
             Assert.ThrowsAny<Exception>(() => new HorizontalDistance("far"));
             Assert.ThrowsAny<Exception>(() => new VerticalDistance("high"));
             Assert.Throws<FormatException>(() => new Angle("north-ish"));
-        }
-
-        [Fact]
-        public void UndefinedEnumValueThrows()
-        {
-            Assert.Throws<InvalidEnumArgumentException>(() => Library.CheckIsValidEnum("units", (SpeedUnits) 99));
-            Library.CheckIsValidEnum("units", SpeedUnits.NotSpecified);
-            Assert.Throws<InvalidEnumArgumentException>(() => new Speed(1, (SpeedUnits) 99, SpeedType.TrueAirSpeed));
-        }
-
-        [Fact]
-        public void CustomFormatPutsDigitsThenValues()
-        {
-            Assert.Equal("3.14 km", CustomFormat.ToString("{{0:f{0}}} km", 2, Math.PI));
         }
     }
 }

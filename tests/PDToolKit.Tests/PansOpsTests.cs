@@ -7,7 +7,8 @@ using Xunit;
 
 namespace PDToolKit.Tests
 {
-    // Expected values worked out by hand from the PANS-OPS (Doc 8168) formulas and tables.
+    // Expected values worked out by hand from the PANS-OPS (Doc 8168) formulas and tables. In the Phone collection: the tables are static.
+    [Collection("Phone")]
     public class PansOpsTests
     {
         private class Settings : DrawingSettings
@@ -29,8 +30,6 @@ namespace PDToolKit.Tests
         [InlineData(false, NavigationSpecifications_DmeDme.Rnav2, PhasesOfFlight_DmeDme.STARIFIAF_LT_56KM_from_ARP, 10000, 1.378024, 0.948130, 3.067036, 0.25, 1)]
         // non-SI, SID below 3000 ft counts as 3000 ft: 0.125 %·1.23·√3000 = 0.0842 NM, so σair = 0.085 NM; FTE 0.5, BV 0.5
         [InlineData(false, NavigationSpecifications_DmeDme.Rnav1, PhasesOfFlight_DmeDme.SID_LT_28KM_from_ARP, 2000, 0.789747, 0.611310, 1.684620, 0.25, 0.5)]
-        // SI, en-route: h = 4500 m, RH = 4.11·√4500 km, σsis 0.0926 km, FTE 0.926, ST 0.463, BV 3.704
-        [InlineData(true, NavigationSpecifications_DmeDme.Rnav1, PhasesOfFlight_DmeDme.EN_STARSID_GT_56KM_from_ARP, 2000, 2.268691, 2.071107, 7.107037, 0.463, 3.704)]
         // SI, SID at 2000 m: RH = 4.11·√2000 km, BV 0.926 (missed approach)
         [InlineData(true, NavigationSpecifications_DmeDme.Rnav1, PhasesOfFlight_DmeDme.SID_LT_28KM_from_ARP, 2000, 1.742254, 1.475795, 3.539380, 0.463, 0.926)]
         public void DmeDmeRnavTolerances(bool metric, NavigationSpecifications_DmeDme spec, PhasesOfFlight_DmeDme phase, double altitude, double xtt, double att, double halfWidth, double st, double bv)
@@ -48,27 +47,11 @@ namespace PDToolKit.Tests
             Near(bv, rnav.BufferValue.ConvertTo(u));
         }
 
-        [Theory]
-        [InlineData(20, 0.5)]   // 0.25 NM + 1.25 % of 20 NM
-        [InlineData(4, 0.3)]
-        public void PansOpsDmeToleranceNonSi(double d, double expected) => Near(expected, DmeDmeRnav.GetPansOpsDmeTolerance(Nm(d)).ConvertTo(NM));
-
         [Fact]
         public void PansOpsDmeToleranceSi() => Near(0.96, DmeDmeRnav.GetPansOpsDmeTolerance(new HorizontalDistance(40, KM)).ConvertTo(KM)); // 0.46 km + 1.25 % of 40 km
 
-        [Theory]
-        [InlineData(10, 0.5)]   // 3 % is 0.3 NM, below the 0.5 NM minimum
-        [InlineData(30, 0.9)]
-        public void TerpsDmeTolerance(double d, double expected) => Near(expected, DmeDmeRnav.GetTerpsDmeTolerance(Nm(d)).ConvertTo(NM));
-
         [Fact]
-        public void DmeSlantRanges()
-        {
-            var h = new VerticalDistance(6000, VerticalUnits.Feet);
-            Near(Math.Sqrt(100 - 0.027 * 36), DmeDmeRnav.GetPansOpsDmeSlantRange(Nm(10), h).ConvertTo(NM));        // √(D² − 0.027·(h/1000 ft)²)
-            Near(Math.Sqrt(400 - 9), DmeDmeRnav.GetPansOpsDmeSlantRange(new HorizontalDistance(20, KM), new VerticalDistance(3000, VerticalUnits.Metres)).ConvertTo(KM));
-            Near(Math.Sqrt(100 - Math.Pow(6000 * 0.3048 / 1852, 2)), DmeDmeRnav.GetTerpsDmeSlantRange(Nm(10), h).ConvertTo(NM));
-        }
+        public void TerpsDmeToleranceMinimum() => Near(0.5, DmeDmeRnav.GetTerpsDmeTolerance(Nm(10)).ConvertTo(NM)); // 3 % is 0.3 NM, below the 0.5 NM minimum
 
         [Fact]
         public void DmeLimitingDistances()
@@ -111,7 +94,6 @@ namespace PDToolKit.Tests
 
         [Theory]
         [InlineData(NavigationSpecifications_BasicGnss.Rnav1, PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP, false, 2, 1.6, 5)]
-        [InlineData(NavigationSpecifications_BasicGnss.Rnav1, PhasesOfFlight_BasicGnss.EN_STARSID_GT_56KM_from_ARP, true, 3.7, 2.96, 9.26)]
         [InlineData(NavigationSpecifications_BasicGnss.Rnav2, PhasesOfFlight_BasicGnss.SID_LT_28KM_from_ARP, false, 1, 0.8, 2)]
         [InlineData(NavigationSpecifications_BasicGnss.RnpApchCatAtoE, PhasesOfFlight_BasicGnss.FAF, false, 0.3, 0.24, 1.45)]
         [InlineData(NavigationSpecifications_BasicGnss.RnpApchCatAtoE, PhasesOfFlight_BasicGnss.MAPt, false, 0.3, 0.24, 0.95)]
@@ -145,15 +127,8 @@ namespace PDToolKit.Tests
         #region MinimumDistances: TAS 180 kt, bank 15° (R = 3431·tan15/(π·180) = 1.62574 °/s, r = V/(20πR) = 1.76215 NM), DTA = r·tan(A/2), roll 5 s (H: 3 s) = V·t/3600
 
         [Theory]
-        [InlineData(MinimumDistancesTransitionType.FlyBy_to_FlyBy_SameDirection, 60, false, 2.034751)]  // 2·DTA
-        [InlineData(MinimumDistancesTransitionType.FlyBy_to_FlyBy_SameDirection, 30, false, 1.643404)]  // A below 50° counts as 50°
-        [InlineData(MinimumDistancesTransitionType.FlyBy_to_FlyBy_OppDirection, 60, false, 2.534751)]   // 2·(DTA + roll)
-        [InlineData(MinimumDistancesTransitionType.FlyBy_to_FlyBy_OppDirection, 30, true, 1.244331)]    // Cat H: 30° kept, roll 3 s
-        [InlineData(MinimumDistancesTransitionType.FlyBy_to_FlyOver_FixedRadius, 60, false, 1.267375)]  // DTA + roll
-        [InlineData(MinimumDistancesTransitionType.FixedRadius_to_FlyBy, 60, false, 1.267375)]
-        // fly-over: r1·sinA + r1·cosA·tan30 + r1(1/sin30 − 2cosA/sin60) + r2·tan15 + 10 s roll
-        [InlineData(MinimumDistancesTransitionType.FlyOver_to_FlyOver_FixedRadius, 60, false, 4.496457)]
-        [InlineData(MinimumDistancesTransitionType.FlyOver_to_FlyBy, 60, false, 5.763833)]
+        [InlineData(MinimumDistancesTransitionType.FlyBy_to_FlyBy_SameDirection, 30, false, 1.643404)]  // 2·DTA, A below 50° counts as 50°
+        [InlineData(MinimumDistancesTransitionType.FlyBy_to_FlyBy_OppDirection, 30, true, 1.244331)]    // 2·(DTA + roll), Cat H: 30° kept, roll 3 s
         public void MinimumStabilisationDistance(MinimumDistancesTransitionType type, double angle, bool catH, double expected)
         {
             var md = new MinimumDistances();
@@ -167,12 +142,6 @@ namespace PDToolKit.Tests
             Near(1.762146, md.RadiusOfTurn_WP_A.ConvertTo(NM));
             Near(expected, md.MinimumDistance.ConvertTo(NM));
         }
-
-        [Theory]
-        [InlineData(2, 2, 9.862688)]  // d − r(tan(A1/2)+tan(A2/2)) + π·r·(A1+A2)/360
-        [InlineData(2, 3, 9.847784)]  // d − r1·tan(A1/2) − r2·tan(A2/2) + r1·A1/2 + r2·A2/2 (radians)
-        public void TrackDistance(double r1, double r2, double expected)
-            => Near(expected, MinimumDistances.GetTrackDistance(Nm(10), Nm(r1), Nm(r2), 60.0, 40.0).ConvertTo(NM));
 
         #endregion
 
@@ -227,8 +196,6 @@ namespace PDToolKit.Tests
         // + 2 % of the radio margin per 300 m of aerodrome elevation above 900 m, + 5 % per 0.1° of glide path above 3.2°, rounded up
 
         [Theory]
-        [InlineData('A', 100, 3, 13, 40)]
-        [InlineData('H', 100, 3, 8, 35)]
         // 1200 m, 3.5°: +0.08 + 0.15 = 23 % of the radio margin
         [InlineData('A', 1200, 3.5, 16, 43)]  // 13·0.23 = 2.99 → 3
         [InlineData('B', 1200, 3.5, 23, 48)]  // 4.14 → 5

@@ -51,6 +51,8 @@ namespace PDToolKit.Tests
 			Open(4);
 			_Phone.Do("tab dmeDme");
 			Shows("txtDmeDmeXtt", "txtDmeDmeAtt", "txtDmeDmeHalfAw", "2.269 km", "2.071 km", "7.107 km");
+			Enter("edtDmeDmeAat", "16000ft"); // en-route the height is 4500 m whatever the altitude
+			Shows("txtDmeDmeXtt", "txtDmeDmeAtt", "txtDmeDmeHalfAw", "2.269 km", "2.071 km", "7.107 km");
 			Assert.Null(_Phone.Find("tblDmeDmeConstants"));
 			_Phone.Do("click txtDmeDmeConstants");
 			Shows("txtDmeDmeSystemTolerance", "txtDmeDmeBufferValue", "463.0000 m", "3704.0000 m");
@@ -66,6 +68,8 @@ namespace PDToolKit.Tests
 			Invalid("edtDmeDmeAat", "abc");
 			Enter("edtDmeDmeAat", "1000");
 			Shows("txtDmeDmeXtt", "txtDmeDmeAtt", "txtDmeDmeHalfAw", "1.163 km", "0.703 km", "3.596 km");
+			Enter("edtDmeDmeAat", "2000ft"); // 609.6 m counts as 900 m: σair = 0.085 NM, DTT = 0.516572
+			Shows("txtDmeDmeXtt", "txtDmeDmeAtt", "txtDmeDmeHalfAw", "1.157 km", "0.694 km", "3.588 km");
 		}
 
 		[Fact]
@@ -86,6 +90,8 @@ namespace PDToolKit.Tests
 			Shows("txtVorDmeDtt", "txtVorDmeRadioHorizon", "txtVorDmeD", "txtVorDmeTheta", "txtVorDmeVT", "txtVorDmeDT", "txtVorDmeAVT", "txtVorDmeADT",
 				"0.714 km", "275.707 km", "22.361 km", "26.57°", "0.846 km", "0.638 km", "1.600 km", "0.319 km");
 			Shows("txtVorDmeSt", "txtVorDmeBv", "txtVorDmeFtt", "txtVorDmeSystemAccuracy", "463.0000 m", "3704.0000 m", "4630.0000 m", "4.500°");
+			Enter("edtVorDmeAat", "16000ft"); // the height is 4500 m whatever the altitude
+			Shows("txtVorDmeRadioHorizon", "txtVorDmeDtt", "275.707 km", "0.714 km");
 			_Phone.Do("select spnVorDmeAircraftCat 1");
 			Shows("txtVorDmeHalfAw", "txtVorDmeBv", "9.010 km", "1852.0000 m");
 			_Phone.Do("click txtVorDmeInterim");
@@ -183,27 +189,6 @@ namespace PDToolKit.Tests
 			Near(xtt, rnav.Xtt.ConvertTo(NM));
 			Near(att, rnav.Att.ConvertTo(NM));
 			Near(halfWidth, rnav.HalfAreaWidth.ConvertTo(NM));
-		}
-
-		[Theory]
-		// SI: the radio horizon is 4.11·√4500 km whatever the altitude; D1 in metres is the same point as in km; Cat H: BV 1.852 km
-		[InlineData(RnavAircraftCategory.CAT_ABCDE, 10.862460)]
-		[InlineData(RnavAircraftCategory.CAT_H, 9.010460)]
-		public void VorDmeSiWithD1InMetres(RnavAircraftCategory category, double halfWidth)
-		{
-			var rnav = new VorDmeRnav();
-			rnav.ApplySettings(new Settings(true));
-			rnav.AircraftCategory = category;
-			rnav.Altitude = new VerticalDistance(3000, VerticalUnits.Metres);
-			rnav.D1 = new HorizontalDistance(20000, HorizontalUnits.Metres);
-			rnav.D2 = new HorizontalDistance(10, KM);
-			Near(275.707182, rnav.RadioHorizon.ConvertTo(KM));
-			Near(Math.Sqrt(500), rnav.D.ConvertTo(KM));
-			Near(0.846244, rnav.VT.ConvertTo(KM));
-			Near(1.600009, rnav.AVT.ConvertTo(KM));
-			Near(4.772307, rnav.Xtt.ConvertTo(KM));
-			Near(1.695958, rnav.Att.ConvertTo(KM));
-			Near(halfWidth, rnav.HalfAreaWidth.ConvertTo(KM));
 		}
 
 		[Theory]

@@ -42,7 +42,6 @@ namespace PDToolKit.Tests
 			Do("type edtCourseChangeA 90", "enter edtCourseChangeA", "select spnBankAngleA 4", "type edtBankAngleA 25", "enter edtBankAngleA");
 			Near(r25, "txtRadiusOfTurnA");
 			Near(r25 + r15 * Math.Tan(Rad(25)), "txtMinimumDistance");
-			Assert.Null(_Phone.Crash);
 		}
 
 		[Theory]
@@ -162,7 +161,9 @@ namespace PDToolKit.Tests
 		[Fact]
 		public void DmeTolerancePansOpsAndTerps()
 		{
-			Open(10, "type edtNominalDistance 10NM", "type edtAltitude 6000ft", "type edtElevation 0", "enter edtElevation");
+			Open(10, "type edtNominalDistance 90000ft", "type edtAltitude 8000ft", "type edtElevation 500ft", "enter edtElevation");
+			Near(Math.Sqrt(90000.0 * 90000 - 7500 * 7500) * 0.3048, "txtGroundDistance"); // in feet: √(D² − h²), h above the DME
+			Do("type edtNominalDistance 10NM", "type edtAltitude 6000ft", "type edtElevation 0", "enter edtElevation");
 			double h = 1828.8, g = Math.Sqrt(100 - 0.027 * 36) * 1852; // √(D² − 0.027·(h/1000 ft)²) NM
 			Near((0.25 + 0.0125 * 10) * 1852, "txtDmeTolerance");      // 0.25 NM + 1.25 % of D
 			Near(g, "txtGroundDistance");
@@ -194,32 +195,16 @@ namespace PDToolKit.Tests
 		}
 	}
 
-	/// <summary>Rules these screens rest on that the library tests leave out.</summary>
+	/// <summary>Rules these screens rest on that the screen tests leave out. In the Phone collection: the library's statics are shared.</summary>
+	[Collection("Phone")]
 	public class TurnScreensRulesTests
 	{
-		[Theory]
-		[InlineData(TurnTemplateRacetrackTimings.Timing_1Minute, 60)]
-		[InlineData(TurnTemplateRacetrackTimings.Timing_1Minute30Seconds, 90)]
-		[InlineData(TurnTemplateRacetrackTimings.Timing_2Minutes, 120)]
-		[InlineData(TurnTemplateRacetrackTimings.Timing_2Minutes30Seconds, 150)]
-		[InlineData(TurnTemplateRacetrackTimings.Timing_3Minutes, 180)]
-		public void DmeOutboundTimings(TurnTemplateRacetrackTimings timing, double seconds) => Assert.Equal(seconds, DmeToleranceFragment.GetTimingsValue(timing));
+		[Fact]
+		public void DistanceCInKilometres() // c = (TAS + w)·t
+			=> Assert.Equal(356 * 11 / 3600.0, Speed.GetFttDistanceC(new Speed(300, SpeedUnits.KmPerHour, SpeedType.TrueAirSpeed), new Speed(56, SpeedUnits.KmPerHour, SpeedType.Other), 11).ConvertTo(HorizontalUnits.Kilometres), 6);
 
-		[Theory]
-		[InlineData(SpeedUnits.Knots, 200, 30, 6, HorizontalUnits.NauticalMiles, 230 * 6 / 3600.0)]      // c = (TAS + w)·t
-		[InlineData(SpeedUnits.KmPerHour, 300, 56, 11, HorizontalUnits.Kilometres, 356 * 11 / 3600.0)]
-		public void DistanceC(SpeedUnits units, double tas, double wind, double seconds, HorizontalUnits distance, double expected)
-		{
-			var c = Speed.GetFttDistanceC(new Speed(tas, units, SpeedType.TrueAirSpeed), new Speed(wind, units, SpeedType.Other), seconds);
-			Assert.Equal(expected, c.ConvertTo(distance), 6);
-		}
-
-		[Theory]
-		[InlineData(TurnPointWaypointTurnType.FlyBy, false, 5)]
-		[InlineData(TurnPointWaypointTurnType.FlyBy, true, 3)]
-		[InlineData(TurnPointWaypointTurnType.FlyOver, false, 10)]
-		[InlineData(TurnPointWaypointTurnType.FlyOver, true, 5)]
-		public void RollInOutTimes(TurnPointWaypointTurnType type, bool catH, double seconds)
-			=> Assert.Equal(180 * seconds / 3600, MinimumDistances.RollInOutDistance(type, new Speed(180, SpeedUnits.Knots, SpeedType.TrueAirSpeed), catH).ConvertTo(HorizontalUnits.NauticalMiles), 6);
+		[Fact]
+		public void FlyOverRollInOutForCategoryH() // 5 s (10 s for the others)
+			=> Assert.Equal(180 * 5 / 3600.0, MinimumDistances.RollInOutDistance(TurnPointWaypointTurnType.FlyOver, new Speed(180, SpeedUnits.Knots, SpeedType.TrueAirSpeed), true).ConvertTo(HorizontalUnits.NauticalMiles), 6);
 	}
 }

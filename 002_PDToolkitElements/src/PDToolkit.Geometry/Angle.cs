@@ -9,18 +9,9 @@ namespace PDToolkit.Geometry
     /// <summary>
     /// Angle in decimal degrees, which also gives its degrees, minutes and seconds and its radians.
     /// </summary>
-    public struct Angle : System.IComparable
+    public struct Angle
     {
         #region Constants and static fields
-
-        // Direction letters before or after an angle, or a sign before it.
-        private const string Before = @"(?:(?<NS>[NS])|(?<EW>[EW])|(?<Sign>[-+]))?\s*";
-        private const string After = @"\s*(?:(?<NS>[NS])|(?<EW>[EW]))?";
-
-        /// <summary>
-        /// Array of regular expressions used to validate angle definitions, most specific first.
-        /// </summary>
-        private static Regex[] _Regexes;
 
         private static int _NumberDecimalDigitsForDegrees;
 
@@ -45,22 +36,6 @@ namespace PDToolkit.Geometry
         static Angle()
         {
             _NumberDecimalDigitsForDegrees = NumberFormatInfo.CurrentInfo.NumberDecimalDigits;
-
-            string[] expressions = new string[]{
-                                                    // Format: 0453000.00N or 1453000E (compact, direction required)
-                                                    @"(?<Deg>\d{2,3})(?<Min>\d{2})(?<Sec>\d{2}(?:\.\d+)?)\s*(?:(?<NS>[NS])|(?<EW>[EW]))",
-
-                                                    // Format: 45°30'15.5" or 45:30:15.5 or 45 30 15.5
-                                                    Before + @"(?<Deg>\d+)\s*[°:\s]\s*(?<Min>\d+)\s*['\s:]\s*(?<Sec>\d+(?:\.\d+)?)\s*""?" + After,
-
-                                                    // Format: 45°30.25' or 45 30.25
-                                                    Before + @"(?<Deg>\d+)\s*[°:\s]\s*(?<Min>\d+(?:\.\d+)?)\s*'?" + After,
-
-                                                    // Format: 45.5° or -45.5 or 45.5°W
-                                                    Before + @"(?<Deg>\d+(?:\.\d+)?)\s*°?" + After
-                                                };
-
-            _Regexes = BuildRegexArray(expressions);
         }
 
         /// <summary>
@@ -90,36 +65,12 @@ namespace PDToolkit.Geometry
         }
 
         /// <summary>
-        /// Creates an angle from text: decimal degrees, degrees and decimal minutes, degrees minutes and seconds
-        /// (also the CAD and compact forms), with N/S/E/W letters or a sign.
+        /// Creates an angle from text in decimal degrees.
         /// </summary>
         /// <exception cref="FormatException">The text is not an angle.</exception>
         public Angle(string angle) : this()
         {
-            angle = StandardizeDegreesSymbol(angle ?? String.Empty)
-                        .Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".");
-
-            foreach (Regex expression in _Regexes)
-            {
-                Match match = expression.Match(angle);
-                if (match.Success)
-                {
-                    decimal value = Decimal.Parse(match.Groups["Deg"].Value, CultureInfo.InvariantCulture);
-                    if (match.Groups["Min"].Success)
-                        value += Decimal.Parse(match.Groups["Min"].Value, CultureInfo.InvariantCulture) / 60.0M;
-                    if (match.Groups["Sec"].Success)
-                        value += Decimal.Parse(match.Groups["Sec"].Value, CultureInfo.InvariantCulture) / 3600.0M;
-
-                    Direction dir = CheckMatchForDirection(match);
-                    if (dir == Direction.South || dir == Direction.West || match.Groups["Sign"].Value == "-")
-                        value = -value;
-
-                    _Value = value;
-                    return;
-                }
-            }
-
-            throw new FormatException("Invalid angle format.");
+            _Value = Decimal.Parse(angle, NumberStyles.Float, CultureInfo.CurrentCulture);
         }
 
         #endregion
@@ -163,27 +114,27 @@ namespace PDToolkit.Geometry
         }
 
         /// <summary>
-        /// The whole degrees, with the sign of the angle.
+        /// The whole degrees, with the sign of the angle (seconds rounded to the seconds digits carry over).
         /// </summary>
         public int Degrees
         {
-            get { return (int) Math.Truncate(_Value); }
+            get { return SplitSeconds(Math.Abs(_Value), out decimal seconds)[0] * Math.Sign(_Value); }
         }
 
         /// <summary>
-        /// The whole minutes.
+        /// The whole minutes (seconds rounded to the seconds digits carry over).
         /// </summary>
         public int Minutes
         {
-            get { return (int) Math.Truncate((Math.Abs(_Value) - Math.Abs(Degrees)) * 60.0M); }
+            get { return SplitSeconds(Math.Abs(_Value), out decimal seconds)[1]; }
         }
 
         /// <summary>
-        /// The seconds.
+        /// The seconds, rounded to the seconds digits.
         /// </summary>
         public double Seconds
         {
-            get { return (double) ((Math.Abs(_Value) - Math.Abs(Degrees) - Minutes / 60.0M) * 3600.0M); }
+            get { SplitSeconds(Math.Abs(_Value), out decimal seconds); return (double) seconds; }
         }
 
         #endregion
@@ -310,36 +261,6 @@ namespace PDToolkit.Geometry
             return new Angle(angle);
         }
 
-        public static Angle operator +(Angle angle1, Angle angle2)
-        {
-            return new Angle(angle1._Value + angle2._Value);
-        }
-
-        public static Angle operator -(Angle angle1, Angle angle2)
-        {
-            return new Angle(angle1._Value - angle2._Value);
-        }
-
-        public static double operator /(Angle angle1, Angle angle2)
-        {
-            return (double) (angle1._Value / angle2._Value);
-        }
-
-        public static Angle operator /(Angle angle, int divisor)
-        {
-            return new Angle(angle._Value / divisor);
-        }
-
-        public static bool operator >(Angle angle1, Angle angle2)
-        {
-            return angle1._Value > angle2._Value;
-        }
-
-        public static bool operator <(Angle angle1, Angle angle2)
-        {
-            return angle1._Value < angle2._Value;
-        }
-
         #endregion
 
         #region Methods
@@ -365,15 +286,6 @@ namespace PDToolkit.Geometry
 
             switch (format)
             {
-                case AngularFormat.DecimalDegrees:
-                    return CustomFormat.ToString(Resources.AngleInDecimalDegrees, _NumberDecimalDigitsForDegrees, Normalize(_Value));
-
-                case AngularFormat.DecimalDegreesPlusMinus:
-                    return CustomFormat.ToString(Resources.AngleInDecimalDegreesPlusMinus, _NumberDecimalDigitsForDegrees, NormalizeTo180(_Value));
-
-                case AngularFormat.DecimalDegreesWestEast:
-                    return CustomFormat.ToString(Resources.AngleInDecimalDegreesWestEast, _NumberDecimalDigitsForDegrees, abs, direction);
-
                 case AngularFormat.DegreesDecimalMinutes:
                     decimal minutes = Math.Round(abs * 60.0M, _NumberDecimalDigitsForSeconds);
                     return CustomFormat.ToString(Resources.AngleInDegreesDecimalMinutes, _NumberDecimalDigitsForSeconds, Math.Truncate(minutes / 60.0M), minutes % 60.0M, direction);
@@ -383,15 +295,13 @@ namespace PDToolkit.Geometry
                     return (_Value < 0 ? "-" : "") + CustomFormat.ToString(Resources.AngleInCadDegreesMinutesSeconds, _NumberDecimalDigitsForSeconds, dmsCad[0], dmsCad[1], secondsCad);
 
                 case AngularFormat.DegreesMinutesSeconds:
-                case AngularFormat.CompactDegreesMinutesSeconds:
-                    int digits = format == AngularFormat.DegreesMinutesSeconds ? _NumberDecimalDigitsForSeconds : 0;
                     int[] dms = SplitSeconds(abs, out decimal seconds);
-                    string sec = seconds.ToString(digits == 0 ? "00" : "00." + new string('0', digits), CultureInfo.InvariantCulture);
+                    string sec = seconds.ToString(_NumberDecimalDigitsForSeconds == 0 ? "00" : "00." + new string('0', _NumberDecimalDigitsForSeconds), CultureInfo.InvariantCulture);
                     return CustomFormat.ToString(asLongitude ? Resources.LongitudeInCompactDegreesMinutesSeconds : Resources.LatitudeInCompactDegreesMinutesSeconds,
-                                                    digits, dms[0], dms[1], sec, direction);
+                                                    _NumberDecimalDigitsForSeconds, dms[0], dms[1], sec, direction);
 
                 default:
-                    return CustomFormat.ToString(Resources.AngleWithNoFormat, _NumberDecimalDigitsForDegrees, _Value);
+                    return CustomFormat.ToString(Resources.AngleInDecimalDegrees, _NumberDecimalDigitsForDegrees, Normalize(_Value));
             }
         }
 
@@ -402,15 +312,6 @@ namespace PDToolkit.Geometry
             seconds = total % 60.0M;
             int minutes = (int) Math.Truncate(total / 60.0M);
             return new int[] { minutes / 60, minutes % 60 };
-        }
-
-        #endregion
-
-        #region IComparable Members
-
-        public int CompareTo(object obj)
-        {
-            return obj is Angle ? _Value.CompareTo(((Angle) obj)._Value) : 1;
         }
 
         #endregion

@@ -202,11 +202,11 @@ namespace PDToolkit.Tools.PansOps
         {
             if (_IsMetric)
             {
-                _Altitude = _Altitude.Value < 900d ? new VerticalDistance(900, VerticalUnits.Metres) : _Altitude;
+                _Altitude = _Altitude.ConvertTo(VerticalUnits.Metres) < 900d ? new VerticalDistance(900, VerticalUnits.Metres) : _Altitude;
             }
             else
             {
-                _Altitude = _Altitude.Value < 3000 ? new VerticalDistance(3000, VerticalUnits.Feet) : _Altitude;
+                _Altitude = _Altitude.ConvertTo(VerticalUnits.Feet) < 3000 ? new VerticalDistance(3000, VerticalUnits.Feet) : _Altitude;
             }
             HorizontalDistance dtt = CalculateDtt();
             _Dtt = dtt;
@@ -321,7 +321,7 @@ namespace PDToolkit.Tools.PansOps
             VerticalDistance height = _Altitude;
             if (PhaseOfFlight == PhasesOfFlight_DmeDme.EN_STARSID_GT_56KM_from_ARP)
             {
-                height.Value = _IsMetric ? 4500 : 15000;
+                height = _IsMetric ? new VerticalDistance(4500, VerticalUnits.Metres) : new VerticalDistance(15000, VerticalUnits.Feet);
             }
             HorizontalDistance rhz = Constants.IcaoPansOpsDmeDmeRnav.RadioHorizon;
             if (rhz.Units == HorizontalUnits.NauticalMiles)
@@ -550,7 +550,7 @@ namespace PDToolkit.Tools.PansOps
             HorizontalDistance dslant = new HorizontalDistance(0, D.Units);
             double hHeight;
 
-            if (D.IsMetric)
+            if (D.Units != HorizontalUnits.NauticalMiles)
             {
                 hHeight = ((HorizontalDistance)hl).ConvertTo(D.Units);
                 dslant.Value = Math.Sqrt(D.Value * D.Value - hHeight * hHeight);
@@ -587,7 +587,7 @@ namespace PDToolkit.Tools.PansOps
 
             double hHeight;
 
-            if (Ds.IsMetric)
+            if (Ds.Units != HorizontalUnits.NauticalMiles)
             {
                 hHeight = ((HorizontalDistance)hl).ConvertTo(Ds.Units);
                 dDL.Value = Math.Sqrt(
@@ -620,7 +620,7 @@ namespace PDToolkit.Tools.PansOps
         {
             HorizontalDistance dDLH = new HorizontalDistance(0, DL.Units);
             double hHeight;
-            if (DL.IsMetric)
+            if (DL.Units != HorizontalUnits.NauticalMiles)
             {
                 hHeight = ((HorizontalDistance)hl).ConvertTo(dDLH.Units);
                 dDLH.Value = Math.Sqrt(DL.Value * DL.Value -

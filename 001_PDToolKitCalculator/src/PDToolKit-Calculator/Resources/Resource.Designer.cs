@@ -24,15 +24,6 @@ namespace PDToolKit.Calculator {
 			// aapt resource value: 0x7f060000
 			public const int drawer_items = 2131099648;
 			
-			// aapt resource value: 0x7f060004
-			public const int horizontal_units = 2131099652;
-			
-			// aapt resource value: 0x7f060005
-			public const int speed_units = 2131099653;
-			
-			// aapt resource value: 0x7f060006
-			public const int vertical_units = 2131099654;
-			
 			// aapt resource value: 0x7f060001
 			public const int wind_types = 2131099649;
 			

@@ -236,8 +236,7 @@ namespace PDToolkit.Tools.PansOps
 
         private HorizontalDistance CalculateRadioHorizon()
         {
-            var h1 = _Altitude;
-            h1.Value = _IsMetric ? 4500 : 15000;
+            var h1 = _IsMetric ? new VerticalDistance(4500, VerticalUnits.Metres) : new VerticalDistance(15000, VerticalUnits.Feet);
             var rad = IcaoPansOpsDmeDmeRnav.RadioHorizon;
             if (rad.Units == HorizontalUnits.NauticalMiles)
             {
