@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 using Device;
-using PDToolKit.Calculator;
 using PDToolkit.Elements;
 using PDToolkit.Geometry;
 using PDToolkit.Tools.PansOps;
