@@ -84,7 +84,7 @@ namespace Device
 				case "type":
 					if (!(view is EditText edit) || !view.RequestFocus()) return $"error: '{view.IdName}' does not take text";
 					edit.Text = arg;
-					edit.Error = null; // typing clears the error, as on a phone
+					(edit.Error, edit.ErrorIcon) = (null, null); // typing clears the error, as on a phone
 					return null;
 				case "enter":
 					view.RequestFocus();
@@ -225,7 +225,7 @@ namespace Device
 				{
 					line.Append($" \"{t.Text}\"");
 					if (t.Icon != null) line.Append($" icon {t.Icon}");
-					if (t.Error != null) line.Append($" [error: {t.Error}]");
+					if (t.Error != null) line.Append($" [error: {t.Error}" + (t.ErrorIcon?.Shows == true ? $", icon {t.ErrorIcon.Name}]" : "]"));
 				}
 				if (v is Spinner s)
 					line.Append($" \"{s.SelectedItem}\" of [{string.Join(" | ", s.Items.Cast<object>())}]");

@@ -116,7 +116,8 @@ namespace Android.Content.Res
 		public Android.Graphics.Drawables.Drawable GetDrawable(int id)
 		{
 			string name = Host.Name("Drawable", id);
-			return Host.HasFile("drawable", name) ? new Android.Graphics.Drawables.Drawable(name)
+			string file = Host.FindFile("drawable", name);
+			return file != null ? new Android.Graphics.Drawables.Drawable(name, file)
 				: throw new InvalidOperationException($"Resources.NotFoundException: drawable '{name}'");
 		}
 	}

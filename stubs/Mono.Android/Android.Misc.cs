@@ -51,7 +51,25 @@ namespace Android.Graphics.Drawables
 	public class Drawable
 	{
 		internal readonly string Name;
-		internal Drawable(string name) { Name = name; }
+		int _Width, _Height;
+
+		/// <summary>A drawable whose intrinsic size is read from its PNG header.</summary>
+		internal Drawable(string name, string file)
+		{
+			Name = name;
+			var header = new byte[24];
+			using (var stream = System.IO.File.OpenRead(file)) stream.ReadExactly(header);
+			IntrinsicWidth = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(header.AsSpan(16));
+			IntrinsicHeight = System.Buffers.Binary.BinaryPrimitives.ReadInt32BigEndian(header.AsSpan(20));
+		}
+
+		public int IntrinsicWidth { get; }
+		public int IntrinsicHeight { get; }
+
+		public void SetBounds(int left, int top, int right, int bottom) => (_Width, _Height) = (right - left, bottom - top);
+
+		/// <summary>Whether it is drawn at all: a drawable whose bounds were never set has no size.</summary>
+		internal bool Shows => _Width > 0 && _Height > 0;
 	}
 }
 

@@ -81,7 +81,7 @@ namespace Android.Support.V4.App
 			fragment.OnViewCreated(view, null);
 			if (!_Saved.Remove(fragment, out var saved)) return;
 			foreach (var (v, state) in Views(view).Where(v => saved.ContainsKey(v.Id)).Select(v => (v, saved[v.Id])))
-				if (v is EditText edit) (edit.Text, edit.Error) = ((string, string))state;
+				if (v is EditText edit) (edit.Text, edit.Error, edit.ErrorIcon) = ((string, string, Android.Graphics.Drawables.Drawable))state;
 				else if (v is RadioButton radio && radio.Parent is RadioGroup group) { if ((bool)state) group.Check(radio); }
 				else if (v is CompoundButton button) button.SetChecked((bool)state);
 				else if (v is Spinner spinner && (int)state != spinner.Selected) spinner.SetSelection((int)state);
@@ -94,7 +94,7 @@ namespace Android.Support.V4.App
 			_Saved[fragment] = Views(fragment.View).Where(v => v.Id != 0 && (v is EditText || v is CompoundButton || v is Spinner))
 				.GroupBy(v => v.Id).ToDictionary(g => g.Key, g => g.First() switch
 				{
-					EditText e => (object)(e.Text, e.Error), CompoundButton b => b.Checked, Spinner sp => sp.Selected, _ => null
+					EditText e => (object)(e.Text, e.Error, e.ErrorIcon), CompoundButton b => b.Checked, Spinner sp => sp.Selected, _ => null
 				});
 			container.RemoveView(fragment.View);
 		}

@@ -16,6 +16,8 @@ namespace Android.Views
 
 	public enum Keycode { Enter = 66 }
 
+	public enum KeyEventActions { Down = 0, Up = 1 }
+
 	public class View
 	{
 		internal const int FixedSize = 100; // what measuring gives on this phone
@@ -66,7 +68,12 @@ namespace Android.Views
 		internal ViewGroup Root => Parent?.Root ?? this as ViewGroup;
 		internal virtual void PerformClick() => Click?.Invoke(this, EventArgs.Empty);
 		internal void PerformLongClick() => LongClick?.Invoke(this, new LongClickEventArgs());
-		internal bool PerformKey(Keycode key) => _KeyListener?.OnKey(this, key, new KeyEvent(key)) == true;
+		/// <summary>A key press, as on a phone: the listener gets the key going down, then coming up.</summary>
+		internal void PerformKey(Keycode key)
+		{
+			_KeyListener?.OnKey(this, key, new KeyEvent(key, KeyEventActions.Down));
+			_KeyListener?.OnKey(this, key, new KeyEvent(key, KeyEventActions.Up));
+		}
 
 		public interface IOnKeyListener { bool OnKey(View v, Keycode keyCode, KeyEvent e); }
 		public interface IOnFocusChangeListener { void OnFocusChange(View v, bool hasFocus); }
@@ -120,8 +127,9 @@ namespace Android.Views
 
 	public class KeyEvent
 	{
-		internal KeyEvent(Keycode keyCode) { KeyCode = keyCode; }
+		internal KeyEvent(Keycode keyCode, KeyEventActions action) { KeyCode = keyCode; Action = action; }
 		public Keycode KeyCode { get; }
+		public KeyEventActions Action { get; }
 	}
 
 	public interface IMenu { }

@@ -14,12 +14,13 @@ namespace Android.Widget
 	{
 		string _Text = "";
 		internal string Error, Icon;
+		internal Android.Graphics.Drawables.Drawable ErrorIcon;
 
 		public TextView(Context context) : base(context) { }
 
 		public string Text { get => _Text; set => _Text = value ?? ""; }
 
-		public void SetError(string error, Android.Graphics.Drawables.Drawable icon) => Error = error;
+		public void SetError(string error, Android.Graphics.Drawables.Drawable icon) => (Error, ErrorIcon) = (error, icon);
 
 		public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom) =>
 			Icon = string.Join(",", new[] { left, top, right, bottom }.Where(i => i != 0).Select(i => Host.Name("Drawable", i)));

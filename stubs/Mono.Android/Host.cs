@@ -97,9 +97,9 @@ namespace Android.StandIn
 			return XDocument.Load(file ?? throw new FileNotFoundException($"Resource file res/{folder}/{name} not found")).Root;
 		}
 
-		internal static bool HasFile(string folder, string name) =>
-			Directory.Exists(Root) && Directory.GetDirectories(Root, folder + "*")
-				.Any(d => Directory.GetFiles(d, name + ".*").Length > 0);
+		internal static string FindFile(string folder, string name) =>
+			!Directory.Exists(Root) ? null : Directory.GetDirectories(Root, folder + "*")
+				.SelectMany(d => Directory.GetFiles(d, name + ".*")).FirstOrDefault();
 
 		static void LoadValues()
 		{

@@ -40,11 +40,12 @@ namespace PDToolKit.Tests
 			}
 		}
 
-		/// <summary>Types text that is not a value and presses Enter: the field shows its error.</summary>
+		/// <summary>Types text that is not a value and presses Enter: the field shows its error, with its icon.</summary>
 		protected void Invalid(string id, string text)
 		{
 			Do($"type {id} {text}", $"enter {id}");
 			Assert.Equal("Invalid Input", _Phone.Error(id));
+			Assert.Contains($"{id} EditText \"{text}\" [error: Invalid Input, icon ", _Phone.Screen);
 		}
 	}
 

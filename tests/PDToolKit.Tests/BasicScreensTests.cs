@@ -56,6 +56,7 @@ namespace PDToolKit.Tests
 			Do("check chkWind", "select spnWindTypes " + position);
 			Assert.Equal(typed != null, _Phone.Find("edtWind").Enabled);
 			if (typed != null) Do("type edtWind " + typed, "enter edtWind");
+			Do("type edtAltitude 1000", "enter edtAltitude"); // the altitude again: a typed wind stays
 			Assert.Equal((wind, ftt), (_Phone.Text("edtWind"), _Phone.Text("txtFtt")));
 		}
 
@@ -115,6 +116,8 @@ namespace PDToolKit.Tests
 			Invalid("edtHeight", "abc");
 			Do("type edtHeight 150", "enter edtHeight");
 			Assert.Equal("3000.0000 m", _Phone.Text("edtDistance"));
+			Do("type edtPercent", "enter edtPercent", "type edtHeight 300", "enter edtHeight"); // no gradient: nothing found
+			Assert.Equal(("Invalid Input", "3000.0000 m"), (_Phone.Error("edtPercent"), _Phone.Text("edtDistance")));
 		}
 
 		[Theory]

@@ -156,6 +156,10 @@ namespace PDToolKit.Tests
 			Invalid("edtIas", "abc");
 			Enter("edtIas", "200");
 			Near("edtDiameter", 840.087);
+			_Phone.Do("select spnWindTypes 1"); // typed wind, kept when the altitude changes
+			Enter("edtWind", "40");
+			Enter("edtAltitude", "2000");
+			Assert.Equal("40.000 kt", _Phone.Text("edtWind"));
 		}
 	}
 

@@ -84,7 +84,7 @@ namespace PDToolKit.Calculator
 			OnEditBoxValueChanged += (sender, e) =>
 			{
 				//	determines if wind values are going to be recalculated
-				if (sender == edtAltitude) CalculateWind(spnWindTypes.SelectedItemPosition);
+				if (sender == edtAltitude && spnWindTypes.SelectedItemPosition != 3) CalculateWind(spnWindTypes.SelectedItemPosition);
 				if (sender == edtWind) _Wind = edtWind.Text;
 				CalculateAll();
 			};
@@ -142,7 +142,7 @@ namespace PDToolKit.Calculator
 					speed = Pdt.Speed.CalculateIcaoStandardWind(altitude, speed.IsMetric());
 					break;
 				case 3: //	Enter Own Wind Value
-					edtWind.Enabled = true;
+					edtWind.Enabled = chkWind.Checked;
 					break;
 			}
 			edtWind.Text = _Wind = speed;
@@ -215,7 +215,7 @@ namespace PDToolKit.Calculator
 
 		private void CalculateAll()
 		{
-			CalculateTas();
+			if (!CalculateTas()) return;
 			CalculateTurnRateRadius();
 			CalculateFtt();
 		}

@@ -35,7 +35,8 @@ namespace PDToolKit.Calculator
 			// event sub-systems
 			OnEditBoxValueChanged += (sender, e) =>
 			{
-				CalculateGradient();
+				if (IsControlValidates(edtDistance) && IsControlValidates(edtHeight) && IsControlValidates(edtPercentage))
+					CalculateGradient();
 			};
 
 			return view;

@@ -103,7 +103,7 @@ namespace PDToolKit.Calculator
 		public bool OnKey(View v, Android.Views.Keycode keyCode, KeyEvent e)
 		{
 			var handled = false;
-			if (e.KeyCode == Keycode.Enter)
+			if (e.KeyCode == Keycode.Enter && e.Action == KeyEventActions.Down)
 			{
 				EditText edit = v as EditText;
 				CalculateAll(edit);

@@ -69,7 +69,9 @@ namespace PDToolKit.Calculator
             }
             catch
             {
-                edit.SetError("Invalid Input", Resources.GetDrawable(Resource.Drawable.ic_error));
+                var icon = Resources.GetDrawable(Resource.Drawable.ic_error);
+                icon.SetBounds(0, 0, icon.IntrinsicWidth, icon.IntrinsicHeight);
+                edit.SetError("Invalid Input", icon);
                 result = false;
             }
 
@@ -128,7 +130,7 @@ namespace PDToolKit.Calculator
         {
             bool handled = false;
  
-            if (e.KeyCode == Keycode.Enter)
+            if (e.KeyCode == Keycode.Enter && e.Action == KeyEventActions.Down)
             {
                 EditText edit = v as EditText;
                 if (ControlValidation(edit))

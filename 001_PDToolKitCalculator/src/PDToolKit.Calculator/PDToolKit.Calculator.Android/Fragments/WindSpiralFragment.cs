@@ -72,7 +72,7 @@ namespace PDToolKit.Calculator
             txtwPsec = view.FindViewById<TextView>(Resource.Id.edtwPsec);
 
             this.OnEditBoxValueChanged += (sender, e) => {
-                if (sender == edtAltitude) { CalculateWind(spnWindTypes.SelectedItemPosition); }
+                if (sender == edtAltitude && spnWindTypes.SelectedItemPosition != (int)PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Input95PcWind) { CalculateWind(spnWindTypes.SelectedItemPosition); }
                 CalculateParameters();
             };
 

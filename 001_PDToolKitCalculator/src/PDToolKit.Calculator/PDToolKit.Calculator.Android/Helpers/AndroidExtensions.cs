@@ -112,7 +112,7 @@ namespace PDToolKit.Calculator.Library
                 } 
                 else if (child is T)
                 {
-                    outViews.Add((T)Convert.ChangeType(child, typeof(T)));
+                    outViews.Add((T)(object)child);
                 }
             }
         }

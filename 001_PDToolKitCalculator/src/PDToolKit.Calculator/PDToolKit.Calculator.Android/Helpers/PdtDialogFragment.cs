@@ -14,7 +14,7 @@ namespace PDToolKit.Calculator.Library
 	public class PdtDialogFragment : DialogFragment, IEditBoxValueChanged
 	{
 		protected bool _HasUserInteracted = false;
-		private static Context _Context;
+		private Context _Context;
 
 		protected bool IsControlValidates(EditText edit)
 		{
@@ -46,13 +46,21 @@ namespace PDToolKit.Calculator.Library
 			}
 			catch (Exception)
 			{
-				edit.SetError("Invalid Input", this.Resources.GetDrawable(PDToolKit.Calculator.Resource.Drawable.WarningSmall));
+				var icon = this.Resources.GetDrawable(PDToolKit.Calculator.Resource.Drawable.WarningSmall);
+				icon.SetBounds(0, 0, icon.IntrinsicWidth, icon.IntrinsicHeight);
+				edit.SetError("Invalid Input", icon);
 				success = false;
 			}
 			return success;
 		}
 
 		public event EventHandler OnEditBoxValueChanged;
+
+		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+		{
+			OnEditBoxValueChanged = null; // the view is made again (tab chosen again, dialog shown again): its handlers are added again
+			return base.OnCreateView(inflater, container, savedInstanceState);
+		}
 
 		public override void OnViewCreated(View view, Bundle savedInstanceState)
 		{
@@ -64,7 +72,7 @@ namespace PDToolKit.Calculator.Library
 		{
 			_HasUserInteracted = true; // any key press counts as user interaction.
 			bool handled = false;
-			if (e.KeyCode == Keycode.Enter)
+			if (e.KeyCode == Keycode.Enter && e.Action == KeyEventActions.Down)
 			{
 				if (IsControlValidates(v as EditText))
 				{
