@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using PDToolkit.Cad;
+using PDToolkit.Elements;
 using PDToolkit.Geometry;
 using Xunit;
 
@@ -29,6 +33,7 @@ namespace PDToolKit.Tests
         [InlineData("7.41 km", 7.41, HorizontalUnits.Kilometres)]
         [InlineData("100 ft", 100, HorizontalUnits.Feet)]
         [InlineData("2 SM", 2, HorizontalUnits.StatuteMiles)]
+        [InlineData("5 km ", 5, HorizontalUnits.Kilometres)] // a space after the units
         public void HorizontalDistanceTextRoundTrips(string text, double value, HorizontalUnits units)
         {
             HorizontalDistance distance = new HorizontalDistance(text);
@@ -89,6 +94,39 @@ namespace PDToolKit.Tests
             Assert.Equal(304.8, new VerticalDistance(1000, VerticalUnits.Feet).ConvertTo(VerticalUnits.Metres), 6);
             Assert.Equal(185.2, new Speed(100, SpeedUnits.Knots).ConvertTo(SpeedUnits.KmPerHour), 6);
             Assert.Equal(10, new Speed(36, SpeedUnits.KmPerHour).ConvertTo(SpeedUnits.MetresPerSec), 6);
+        }
+
+        [Fact]
+        public void SpeedsPerSecondTakeTheTimeAndDistanceFactors()
+        {
+            Assert.Equal(0.001, new Speed(60, SpeedUnits.MetresPerMin).ConvertTo(SpeedUnits.KmPerSec), 12);
+            Assert.Equal(1 / 1852.0, new Speed(1, SpeedUnits.MetresPerSec).ConvertTo(SpeedUnits.NMPerSec), 12);
+            Assert.Equal(1 / 1.852, new Speed(3600, SpeedUnits.KmPerHour).ConvertTo(SpeedUnits.NMPerSec), 9);
+            Assert.Equal(0.0003048, new Speed(1, SpeedUnits.FeetPerSec).ConvertTo(SpeedUnits.KmPerSec), 12);
+            Assert.Equal(1, new Speed(60 * 1852 / 0.3048, SpeedUnits.FeetPerMin).ConvertTo(SpeedUnits.NMPerSec), 9);
+            Assert.Equal(1.852, new Speed(1, SpeedUnits.NMPerSec).ConvertTo(SpeedUnits.KmPerSec), 9);
+            Assert.True(SpeedUnits.KmPerSec.IsMetric());
+            Assert.False(SpeedUnits.NMPerSec.IsMetric());
+        }
+
+        [Fact]
+        public void DistancesEqualWithinTheirPrecisionHashAlike()
+        {
+            var a = new HorizontalDistance(100.00001, HorizontalUnits.Metres);
+            var b = new HorizontalDistance(100.00002, HorizontalUnits.Metres);
+            Assert.True(a.Equals(b));
+            Assert.Single(new HashSet<HorizontalDistance> { a, b });
+        }
+
+        [Fact]
+        public void EnumMembersHaveValuesOfTheirOwn()
+        {
+            var datums = Enum.GetValues<HorizontalDatum>();
+            Assert.Equal(datums.Length, datums.Select(d => (int)d).Distinct().Count());
+            // entity types are flags: each is a bit of its own, and All holds them all
+            var types = Enum.GetValues<CadEntityTypes>().Where(t => t != CadEntityTypes.None && t != CadEntityTypes.All).ToList();
+            Assert.All(types, t => Assert.Equal(t, types.Where(o => (o & t) != 0).Single()));
+            Assert.Equal(CadEntityTypes.All, types.Aggregate((x, y) => x | y));
         }
 
         [Fact]

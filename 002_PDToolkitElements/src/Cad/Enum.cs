@@ -173,27 +173,27 @@ namespace PDToolkit.Cad
         /// <summary>
         /// Specifies polyline entity type
         /// </summary>
-        Polyline = 3,
+        Polyline = 4,
 
         /// <summary>
         /// Specifies Face3d entity type
         /// </summary>
-        Face3d = 4,
+        Face3d = 8,
 
         /// <summary>
         /// Specifies Arc entity type
         /// </summary>
-        Arc = 5,
+        Arc = 16,
 
         /// <summary>
         /// Specifies Point entity type
         /// </summary>
-        Point = 6,
+        Point = 32,
 
         /// <summary>
         /// Specifies all entity types
         /// </summary>
-        All = 7
+        All = 63
     }
 
     /// <summary>

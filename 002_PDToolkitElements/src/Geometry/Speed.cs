@@ -745,6 +745,8 @@ namespace PDToolkit.Geometry
 								#region Sec
 								case SpeedUnits.MetresPerSec:
 								case SpeedUnits.FeetPerSec:
+								case SpeedUnits.KmPerSec:
+								case SpeedUnits.NMPerSec:
                                     answer /= 60;
 									break;
 								#endregion
@@ -809,6 +811,7 @@ namespace PDToolkit.Geometry
 							{						
 								#region nautical
 								case SpeedUnits.KmPerHour:
+								case SpeedUnits.KmPerSec:
 									answer /= 1000;
 									break;
 								
@@ -818,6 +821,7 @@ namespace PDToolkit.Geometry
 									break;
 								
                                 case SpeedUnits.Knots:
+                                case SpeedUnits.NMPerSec:
                                     answer /= Core.Constants.MetresInNauticalMile;
 									break;
 								#endregion
@@ -854,6 +858,7 @@ namespace PDToolkit.Geometry
 									break;
 						
 								case SpeedUnits.Knots:
+								case SpeedUnits.NMPerSec:
                                     answer /= Core.Constants.MetresInNauticalMile / 1000;
                                     break;						                                
                                 #endregion
@@ -881,12 +886,14 @@ namespace PDToolkit.Geometry
 									break;
 						
 								case SpeedUnits.KmPerHour:
+								case SpeedUnits.KmPerSec:
                                     answer *= Core.Constants.MetresInFeet / 1000;
 									break;
 								#endregion
 						
 								#region nautical
 								case SpeedUnits.Knots:
+								case SpeedUnits.NMPerSec:
                                     answer /= Core.Constants.FeetInNauticalMile;
 									break;
 								#endregion
@@ -914,6 +921,7 @@ namespace PDToolkit.Geometry
 									break;
 						
 								case SpeedUnits.KmPerHour:
+								case SpeedUnits.KmPerSec:
                                     answer *= Core.Constants.MetresInNauticalMile / 1000;
 									break;
 								#endregion

@@ -187,7 +187,7 @@ namespace PDToolkit.Geometry
 				if (m.Success)
 				{
 					distance = _Regex.Replace(distance, string.Empty);
-					string s = (m.Value);
+					string s = (m.Groups[1].Value);
 					_Units = (HorizontalUnits)_UnitLabels[s.ToLower()];
 				}
 				else
@@ -356,9 +356,11 @@ namespace PDToolkit.Geometry
 			switch (speed.Units)
 			{
 				case SpeedUnits.KmPerHour:
+				case SpeedUnits.KmPerSec:
 					d.Units = HorizontalUnits.Kilometres;
 					break;
 				case SpeedUnits.Knots:
+				case SpeedUnits.NMPerSec:
 					d.Units = HorizontalUnits.NauticalMiles;
 					break;
 				case SpeedUnits.FeetPerMin:
@@ -756,7 +758,7 @@ namespace PDToolkit.Geometry
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return _Value.GetHashCode() ^ (int)this._Units;
+			return RoundedValue.GetHashCode() ^ (int)this._Units;
 		}
 
 		/// <summary>

@@ -105,6 +105,8 @@ namespace PDToolkit.Geometry
 				{
 					throw new ArgumentException("Value is not a valid number or in is an unrecognised format.", "rateOfTurn");
 				}
+				if (_Value < 0.0)
+					throw new ArgumentOutOfRangeException("rateOfTurn", "Value cannot be negative.");
 			}
 			else
 			{

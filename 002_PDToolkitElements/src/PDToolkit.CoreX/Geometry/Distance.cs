@@ -110,6 +110,7 @@ namespace PDToolkit.Geometry
             switch (units)
             {
                 case SpeedUnits.KmPerHour:
+                case SpeedUnits.KmPerSec:
                 case SpeedUnits.MetresPerMin:
                 case SpeedUnits.MetresPerSec:
                 case SpeedUnits.NotSpecified:
@@ -119,6 +120,7 @@ namespace PDToolkit.Geometry
                 case SpeedUnits.Mach:
                 case SpeedUnits.FeetPerMin:
                 case SpeedUnits.FeetPerSec:
+                case SpeedUnits.NMPerSec:
                     isMetric = false;
                     break;
                 default:

@@ -86,12 +86,12 @@ namespace PDToolkit.Elements
         /// <summary>
         /// Luxembourg Nouvelle Triangulation de Luxembourg: P
         /// </summary>
-        NouvelleTriangulationDeLuxembourg = 14, 
+        NouvelleTriangulationDeLuxembourg = 23, 
 
         /// <summary>
         /// Great Britain Ordnance Survey 36 [GRS 80 or Airy ellipsoid]: P 
         /// </summary>
-        OrdnanceSurveyGreatBritain36 = 15,
+        OrdnanceSurveyGreatBritain36 = 24,
 
         /// <summary>
         /// Portugal Datum Lisboa Depois Queimada & Cart : P   

@@ -317,6 +317,7 @@ namespace PDToolkit.Tools.PansOps
             
 
             WindSetting = AircraftTurnWindTypes.ICAOOmniWind;
+            CalculateICAOParameters(); // the setter does not calculate when the wind setting is already ICAO
            
         }
 

@@ -93,7 +93,7 @@ namespace PDToolkit.Geometry
         {
             // First we standardize the degrees symbology.
             angle = Angle.StandardizeDegreesSymbol(angle);
-            angle = angle.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator, ".");
+            angle = angle.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, ".");
 
             foreach (Regex expression in _DegRegexes)
             {
@@ -361,7 +361,7 @@ namespace PDToolkit.Geometry
         #region Methods overridden from base class
         public override int GetHashCode()
         {
-            return _Value.GetHashCode();
+            return RoundedValue.GetHashCode();
         }
 
         public override bool Equals(object obj)
