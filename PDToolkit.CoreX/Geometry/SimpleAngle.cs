@@ -186,7 +186,7 @@ namespace PDToolkit.Geometry
         [XmlIgnore]
         public SimpleAngle Abs
         {
-            get { return new SimpleAngle(System.Math.Abs((decimal) _Value)); }
+            get { return new SimpleAngle(System.Math.Abs(_Value)); }
         }
 
         [XmlIgnore]
