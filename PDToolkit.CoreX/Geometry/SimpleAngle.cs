@@ -226,9 +226,7 @@ namespace PDToolkit.Geometry
         {
             get
             {
-                decimal result = decimal.Zero;
-                result = System.Math.Round(this._Value, SimpleAngle.PrecisionForDecimalAngles);
-                return result;
+                return System.Math.Round(this._Value, SimpleAngle.PrecisionForDecimalAngles);
             }
         }
         #endregion
