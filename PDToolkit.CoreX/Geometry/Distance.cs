@@ -184,44 +184,44 @@ namespace PDToolkit.Geometry
 
         public static HorizontalUnits GetNearestHorizontalUnits(this LinearUnits to, HorizontalUnits defaultUnits)
         { 
-            HorizontalUnits from = defaultUnits;
+            HorizontalUnits horizontalUnits = defaultUnits;
             switch (to)
             {
                 case LinearUnits.Metres:
-                    from = HorizontalUnits.Metres;
+                    horizontalUnits = HorizontalUnits.Metres;
                     break;
                 case LinearUnits.Feet:
-                    from = HorizontalUnits.Feet;
+                    horizontalUnits = HorizontalUnits.Feet;
                     break;
                 default:
                     System.Diagnostics.Debug.Assert(to == LinearUnits.NotSpecified, "Unrecognised LinearUnits - " + to.ToString());
                     break;
             }
-            return from;
+            return horizontalUnits;
         }
 
         public static HorizontalUnits GetNearestHorizontalUnits(this DrawingUnits to)
         {
-            HorizontalUnits from = HorizontalUnits.NotSpecified;
+            HorizontalUnits horizontalUnits = HorizontalUnits.NotSpecified;
 
             switch (to)
             {
                 case DrawingUnits.Metres:
-                    from = HorizontalUnits.Metres;
+                    horizontalUnits = HorizontalUnits.Metres;
                     break;
                 case DrawingUnits.Kilometres:
-                    from = HorizontalUnits.Kilometres;
+                    horizontalUnits = HorizontalUnits.Kilometres;
                     break;
                 case DrawingUnits.Feet:
-                    from = HorizontalUnits.Feet;
+                    horizontalUnits = HorizontalUnits.Feet;
                     break;
                 case DrawingUnits.NauticalMiles:
-                    from = HorizontalUnits.NauticalMiles;
+                    horizontalUnits = HorizontalUnits.NauticalMiles;
                     break;
                 default:
                     break;
             }
-            return from;
+            return horizontalUnits;
         }
 
         public static VerticalUnits GetNearestVerticalUnits(this HorizontalUnits from)
@@ -246,40 +246,40 @@ namespace PDToolkit.Geometry
         }
         public static VerticalUnits GetNearestVerticalUnits(this LinearUnits to, VerticalUnits defaultUnits)
         {
-            VerticalUnits from = defaultUnits;
+            VerticalUnits verticalUnits = defaultUnits;
             switch (to)
             {
                 case LinearUnits.Metres:
-                    from = VerticalUnits.Metres;
+                    verticalUnits = VerticalUnits.Metres;
                     break;
                 case LinearUnits.Feet:
-                    from = VerticalUnits.Feet;
+                    verticalUnits = VerticalUnits.Feet;
                     break;
                 default:
                     System.Diagnostics.Debug.Assert(to == LinearUnits.NotSpecified, "Unrecognised LinearUnits - " + to.ToString());
                     break;
             }
-            return from;
+            return verticalUnits;
         }
 
         public static VerticalUnits GetNearestVerticalUnits(this DrawingUnits to)
         {
-            VerticalUnits from = VerticalUnits.NotSpecified;
+            VerticalUnits verticalUnits = VerticalUnits.NotSpecified;
 
             switch (to)
             {
                 case DrawingUnits.Metres:
                 case DrawingUnits.Kilometres:
-                    from = VerticalUnits.Metres;
+                    verticalUnits = VerticalUnits.Metres;
                     break;
                 case DrawingUnits.Feet:
                 case DrawingUnits.NauticalMiles:
-                    from = VerticalUnits.Feet;
+                    verticalUnits = VerticalUnits.Feet;
                     break;
                 default:
                     break;
             }
-            return from;
+            return verticalUnits;
         }
 
         public static DrawingUnits GetNearestDrawingUnits(this LinearUnits from)
