@@ -667,7 +667,7 @@ namespace PDToolkit.Geometry
 
         public double ConvertTo(LinearUnits to)
         {
-            return Distance.Convert(_Value, _Units, to); ;
+            return Distance.Convert(_Value, _Units, to);
         }
 
         public Distance ConvertTo(HorizontalUnits to)
