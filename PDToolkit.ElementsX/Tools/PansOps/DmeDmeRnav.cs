@@ -262,10 +262,10 @@ namespace PDToolkit.Tools.PansOps
         {
             HorizontalDistance dtt = new HorizontalDistance();
             HorizontalDistance pbe_dme, pbe_coll;
-            double nominalNmPerDegree = 30;
+            double includedAngle = 30;
             if (_MoreThanTwoDmeStation)
             {
-                nominalNmPerDegree = 90;
+                includedAngle = 90;
             }
             HorizontalDistance rh = CalculateRadioHorizon();
             _RadioHorizon = rh;
@@ -286,7 +286,7 @@ namespace PDToolkit.Tools.PansOps
                         Math.Pow(pbe_coll.Value, 2) +
                         (
                         Math.Pow(ram_dme.Value, 2) + Math.Pow(rep_dme.Value, 2)))
-                    ) / Math.Sin(Geometry.Angle.DegreesToRadians(nominalNmPerDegree))
+                    ) / Math.Sin(Geometry.Angle.DegreesToRadians(includedAngle))
                 );
             dtt.Value = dttValue;
             dtt.Units = pbe_dme.Units;
