@@ -1678,7 +1678,7 @@ namespace PDToolkit.Utility
             private static IcaoPansOpsUnitsTable _Table;
             private static HorizontalDistance _PansopsDmeToleranceConst;
             private static HorizontalDistance _TerpsDmeToleranceMinValue;
-            private static double _NomninalDistancePercentage;
+            private static double _NominalDistancePercentage;
             static IcaoDmeDme()
                 {
                 Table = IcaoPansOpsUnitsTable.Doc8168Si;
@@ -1718,7 +1718,7 @@ namespace PDToolkit.Utility
                         break;
                     }
                 // 3% 
-                _NomninalDistancePercentage = 3.0D;
+                _NominalDistancePercentage = 3.0D;
                 }
             #endregion
             #region Default Values
@@ -1743,9 +1743,9 @@ namespace PDToolkit.Utility
             /// 
             /// Get [3% of the computed IF distance]
             /// </summary>
-            public static double NomninalDistancePercentage
+            public static double NominalDistancePercentage
                 {
-                get { return _NomninalDistancePercentage; }
+                get { return _NominalDistancePercentage; }
                 }
             #endregion
             }

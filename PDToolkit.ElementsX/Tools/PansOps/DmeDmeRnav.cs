@@ -657,7 +657,7 @@ namespace PDToolkit.Tools.PansOps
             }
             HorizontalDistance TERPS_DME_TOLERANCE_MIN_VALUE =
                 Constants.IcaoDmeDme.TerpsDmeToleranceMinValue;
-            double multiplier = Constants.IcaoDmeDme.NomninalDistancePercentage;
+            double multiplier = Constants.IcaoDmeDme.NominalDistancePercentage;
             HorizontalDistance percentageError = multiplier / 100 * nominalDistance;
             if (percentageError < TERPS_DME_TOLERANCE_MIN_VALUE)
             {
