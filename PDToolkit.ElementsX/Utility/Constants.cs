@@ -24,9 +24,9 @@ namespace PDToolkit.Utility
             {
             get
                 {
-                SelectiveList<Enum> c = new SelectiveList<Enum>();
-                c.AddRange(_AvailablePhases);
-                return c;
+                SelectiveList<Enum> phases = new SelectiveList<Enum>();
+                phases.AddRange(_AvailablePhases);
+                return phases;
                 }
             }
         static IcaoPansOpsBasicGnssAmd6()
