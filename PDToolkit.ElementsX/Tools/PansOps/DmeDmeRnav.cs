@@ -312,8 +312,7 @@ namespace PDToolkit.Tools.PansOps
 
         private HorizontalDistance CalculateHalfWidth(HorizontalDistance xtt, HorizontalDistance bv)
         {
-            HorizontalDistance halfwidth = (1.5 * xtt) + bv;
-            return halfwidth;
+            return (1.5 * xtt) + bv;
         }
 
         private HorizontalDistance CalculateRadioHorizon()

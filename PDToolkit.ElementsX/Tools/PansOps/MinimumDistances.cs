@@ -245,9 +245,7 @@ namespace PDToolkit.Tools.PansOps
 		{
 			trackAngleChange = 0.5 * trackAngleChange;
 
-			HorizontalDistance result = radiusOfTurn * Math.Tan(trackAngleChange.Radians);
-
-				return result;
+			return radiusOfTurn * Math.Tan(trackAngleChange.Radians);
 		}
 
 		public static HorizontalDistance FlyoverMinimumTurnDistanceICAO(HorizontalDistance radiusOfTurn1, HorizontalDistance radiusOfTurn2, Speed tas, Angle trackAngleChange, bool isCatH)
@@ -315,8 +313,7 @@ namespace PDToolkit.Tools.PansOps
 				}
 			}
 
-			HorizontalDistance rollOutDist = (HorizontalDistance)(tas * rollTime);
-			return rollOutDist;
+			return (HorizontalDistance)(tas * rollTime);
 		}
 
 		public static HorizontalDistance GetTrackDistance(HorizontalDistance d, HorizontalDistance r1, HorizontalDistance r2, SimpleAngle a1, SimpleAngle a2)

@@ -282,9 +282,7 @@ namespace PDToolkit.Tools.PansOps
 
         private HorizontalDistance CalculateHalfWidth(HorizontalDistance xtt, HorizontalDistance bv)
         {
-            var w = (1.5 * xtt) + bv;
-
-            return w;
+            return (1.5 * xtt) + bv;
         }
 
         private HorizontalDistance GetBufferValue()
