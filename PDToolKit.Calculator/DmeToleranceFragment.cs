@@ -91,11 +91,11 @@ namespace PDToolKit.Calculator
                 var dmeElevation = (PDToolkit.Geometry.VerticalDistance)this.edtDmeElevation.Text;
                 var aircraftHeight = aircraftAltitude - dmeElevation;
                 var nominalDistance = (PDToolkit.Geometry.HorizontalDistance)this.edtNominalDistance.Text;
-                var calulationMode = (DmeCalculationMode)Enum.Parse(typeof(DmeCalculationMode), this.spnCriteria.SelectedItem.ToString());
+                var calculationMode = (DmeCalculationMode)Enum.Parse(typeof(DmeCalculationMode), this.spnCriteria.SelectedItem.ToString());
                 
                 this.txtAircraftHeight.Text = (string)aircraftHeight;
                 var tas = (turnRadiusFrag.Tas.Value / 3600);
-                if (calulationMode == DmeCalculationMode.PansOps)
+                if (calculationMode == DmeCalculationMode.PansOps)
                 {
                     var dmeTol = DmeDmeRnav.GetPansOpsDmeTolerance(nominalDistance).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
                     var dmeSlantRange = DmeDmeRnav.GetPansOpsDmeSlantRange(nominalDistance, aircraftHeight).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);

@@ -229,19 +229,19 @@ namespace PDToolKit.Calculator
                 turnFix.r = (HorizontalDistance)edtRadiusOfTurn.Text;
 
                 HorizontalDistance earliest = turnFix.EarliestTurningPoint;
-                HorizontalDistance lastest = turnFix.LastestTurningPoint;
+                HorizontalDistance latest = turnFix.LastestTurningPoint;
                 HorizontalDistance distanceC = turnFix.Distance_c;
                 HorizontalDistance dta = turnFix.Dta;
 
                 earliest.ChangeTo(HorizontalDistance.DefaultUnits);
-                lastest.ChangeTo(HorizontalDistance.DefaultUnits);
+                latest.ChangeTo(HorizontalDistance.DefaultUnits);
                 distanceC.ChangeTo(HorizontalDistance.DefaultUnits);
                 dta.ChangeTo(HorizontalDistance.DefaultUnits);
 
                 txtDta.Text = (String)dta;
                 txtDistanceC.Text = (String)distanceC;
                 txtEarliestDistance.Text = (String)earliest;
-                txtLatestDistance.Text = (String)lastest;
+                txtLatestDistance.Text = (String)latest;
             }
             catch
             {

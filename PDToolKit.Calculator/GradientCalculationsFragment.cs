@@ -64,12 +64,12 @@ namespace PDToolKit.Calculator
 
 		public void onRadioButtonClicked(int radId)
 		{
-			bool checkd = _ViewMain.FindViewById<RadioButton>(radId).Checked;
+			bool isChecked = _ViewMain.FindViewById<RadioButton>(radId).Checked;
 
 			switch (radId)
 			{
 				case Resource.Id.radFindDistance:
-					if (checkd)
+					if (isChecked)
 					{
 						edtDistance.Enabled = false;
 						edtHeight.Enabled = true;
@@ -77,7 +77,7 @@ namespace PDToolKit.Calculator
 					}
 					break;
 				case Resource.Id.radFindHeight:
-					if (checkd)
+					if (isChecked)
 					{
 						edtDistance.Enabled = true;
 						edtHeight.Enabled = false;
@@ -85,7 +85,7 @@ namespace PDToolKit.Calculator
 					}
 					break;
 				case Resource.Id.radFindPercent:
-					if (checkd)
+					if (isChecked)
 					{
 						edtDistance.Enabled = true;
 						edtHeight.Enabled = true;
