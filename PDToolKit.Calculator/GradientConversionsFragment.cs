@@ -89,14 +89,14 @@ namespace PDToolKit.Calculator
 			if (double.TryParse(edit.Text, out value))
 			{
 				var fromUnits = (GradientConversionUnits)Enum.Parse(typeof(GradientConversionUnits), edit.Tag.ToString());
-				var test = new GradientConversion(value, fromUnits);
-				edtPercent.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Gradient).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
-				edtSlopeDegree.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Slope).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
-				edtSlopeRatio.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.Slope1X).ToString(PdtGeometry.Angle.NumberDecimalDigitsForSeconds);
-				edtFtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.FeetPerNM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-				edtFtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.FeetPerKM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-				edtMtNm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.MetrePerNM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
-				edtMtKm.Text = test.ConvertTo(PdtGeometry.GradientConversionUnits.MetrePerKM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				var conversion = new GradientConversion(value, fromUnits);
+				edtPercent.Text = conversion.ConvertTo(PdtGeometry.GradientConversionUnits.Gradient).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
+				edtSlopeDegree.Text = conversion.ConvertTo(PdtGeometry.GradientConversionUnits.Slope).ToString(PdtGeometry.Angle.NumberDecimalDigitsForDegrees);
+				edtSlopeRatio.Text = conversion.ConvertTo(PdtGeometry.GradientConversionUnits.Slope1X).ToString(PdtGeometry.Angle.NumberDecimalDigitsForSeconds);
+				edtFtNm.Text = conversion.ConvertTo(PdtGeometry.GradientConversionUnits.FeetPerNM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtFtKm.Text = conversion.ConvertTo(PdtGeometry.GradientConversionUnits.FeetPerKM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtMtNm.Text = conversion.ConvertTo(PdtGeometry.GradientConversionUnits.MetrePerNM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
+				edtMtKm.Text = conversion.ConvertTo(PdtGeometry.GradientConversionUnits.MetrePerKM).ToString(PdtGeometry.HorizontalDistance.NumberDecimalDigitsForSmallUnits);
 			}
 		}
 

@@ -176,36 +176,36 @@ namespace PDToolKit.Calculator
                 settings.DrawingUnits = PDToolkit.Geometry.Utility.GetDrawingUnits(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
                 settings.Criteria = PDToolkit.Cad.Criteria.IcaoPansOps;
 
-                var adj = new PDToolkit.Tools.PansOps.WindSpiral();
-                adj.ApplySettings(settings);
+                var windSpiral = new PDToolkit.Tools.PansOps.WindSpiral();
+                windSpiral.ApplySettings(settings);
 
                 var ias = (PDToolkit.Geometry.Speed)edtIas.Text;
                 ias.Type = PDToolkit.Geometry.SpeedType.IndicatedAirSpeed;
-                adj.Ias = ias;
-                adj.Isa = double.Parse(edtIsa.Text);
-                adj.Altitude = (PDToolkit.Geometry.VerticalDistance)edtAltitude.Text;
-                adj.DrawToAngle = (PDToolkit.Geometry.SimpleAngle)edtTurnAngle.Text;
+                windSpiral.Ias = ias;
+                windSpiral.Isa = double.Parse(edtIsa.Text);
+                windSpiral.Altitude = (PDToolkit.Geometry.VerticalDistance)edtAltitude.Text;
+                windSpiral.DrawToAngle = (PDToolkit.Geometry.SimpleAngle)edtTurnAngle.Text;
 
                 // Wind Calculation
-                adj.WindSetting = (PDToolkit.Tools.PansOps.AircraftTurnWindTypes)Enum.Parse(typeof(PDToolkit.Tools.PansOps.AircraftTurnWindTypes), spnWindTypes.SelectedItem.ToString());
-                if (adj.WindSetting == PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Input95PcWind)
+                windSpiral.WindSetting = (PDToolkit.Tools.PansOps.AircraftTurnWindTypes)Enum.Parse(typeof(PDToolkit.Tools.PansOps.AircraftTurnWindTypes), spnWindTypes.SelectedItem.ToString());
+                if (windSpiral.WindSetting == PDToolkit.Tools.PansOps.AircraftTurnWindTypes.Input95PcWind)
                 {
-                    adj.InputWind = (PDToolkit.Geometry.Speed)edtWind.Text;
+                    windSpiral.InputWind = (PDToolkit.Geometry.Speed)edtWind.Text;
                 }
 
                 // Bank Angle
-                adj.SelectAngleOfBank = (PDToolkit.Tools.PansOps.AngleOfBanks)Enum.Parse(typeof(PDToolkit.Tools.PansOps.AngleOfBanks), spnAngleTypes.SelectedItem.ToString());
-                if (adj.SelectAngleOfBank == PDToolkit.Tools.PansOps.AngleOfBanks.Defined)
+                windSpiral.SelectAngleOfBank = (PDToolkit.Tools.PansOps.AngleOfBanks)Enum.Parse(typeof(PDToolkit.Tools.PansOps.AngleOfBanks), spnAngleTypes.SelectedItem.ToString());
+                if (windSpiral.SelectAngleOfBank == PDToolkit.Tools.PansOps.AngleOfBanks.Defined)
                 {
-                    adj.AngleOfBank = (PDToolkit.Geometry.SimpleAngle)Convert.ToDouble(edtBankAngle.Text);
+                    windSpiral.AngleOfBank = (PDToolkit.Geometry.SimpleAngle)Convert.ToDouble(edtBankAngle.Text);
                 }
 
-                this.txtETheta.Text = (string)adj.E.ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
-                this.txtTurnRadius.Text = (string)adj.r.ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
-                this.txtTurnRate.Text = adj.R.ToString();
-                this.txtV.Text = (string)adj.V.ConvertTo2(PDToolkit.Geometry.Speed.DefaultUnits);
-                this.txtv.Text = adj.v.Value.ToString(PDToolkit.Geometry.Speed.NumberDecimalDigits);
-                this.txtwPsec.Text = adj.wPerSecond.ToString(PDToolkit.Geometry.Speed.NumberDecimalDigits);
+                this.txtETheta.Text = (string)windSpiral.E.ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                this.txtTurnRadius.Text = (string)windSpiral.r.ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                this.txtTurnRate.Text = windSpiral.R.ToString();
+                this.txtV.Text = (string)windSpiral.V.ConvertTo2(PDToolkit.Geometry.Speed.DefaultUnits);
+                this.txtv.Text = windSpiral.v.Value.ToString(PDToolkit.Geometry.Speed.NumberDecimalDigits);
+                this.txtwPsec.Text = windSpiral.wPerSecond.ToString(PDToolkit.Geometry.Speed.NumberDecimalDigits);
             }
             catch (Exception)
             {
