@@ -68,65 +68,65 @@ namespace PDToolKit.Calculator
 
         public void OnSharedPreferenceChanged(ISharedPreferences sharedPreferences, string key)
         {
-            var mode = string.Empty;
+            var defaultValue = string.Empty;
             var pref = FindPreference(key);
 
             if (key.Equals(PREF_KEY_LIST_HORIZONTALUNITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_unitBasedHorizontalDistance);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_unitBasedHorizontalDistance);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 HorizontalDistance.DefaultUnits = (HorizontalUnits)Enum.Parse(typeof(HorizontalUnits), pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_VERTICALUNITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_unitBasedVerticalDistance);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_unitBasedVerticalDistance);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 VerticalDistance.DefaultUnits = (VerticalUnits)Enum.Parse(typeof(VerticalUnits), pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_SPEEDUNITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_unitBasedSpeed);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_unitBasedSpeed);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 Speed.DefaultUnits = (SpeedUnits)Enum.Parse(typeof(SpeedUnits), pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_HORIZONTALSMALLDIGITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_distanceSmallUnits);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_distanceSmallUnits);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 HorizontalDistance.NumberDecimalDigitsForSmallUnits = int.Parse(pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_HORIZONTALLARGEDIGITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_distanceLargeUnits);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_distanceLargeUnits);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 HorizontalDistance.NumberDecimalDigitsForLargeUnits = int.Parse(pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_VERTICALDIGITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_vertical);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_vertical);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 VerticalDistance.NumberDecimalDigits = int.Parse(pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_SPEEDDIGITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_speed);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_speed);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 Speed.NumberDecimalDigits = int.Parse(pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_ANGLEDEGREEDIGITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_angle_Degree);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_angle_Degree);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 Angle.NumberDecimalDigitsForDegrees = int.Parse(pref.Summary);
             }
             else if (key.Equals(PREF_KEY_LIST_ANGLESECONDDIGITS))
             {
-                mode = Resources.GetString(Resource.String.pref_def_angle_Second);
-                pref.Summary = sharedPreferences.GetString(key, mode);
+                defaultValue = Resources.GetString(Resource.String.pref_def_angle_Second);
+                pref.Summary = sharedPreferences.GetString(key, defaultValue);
                 Angle.NumberDecimalDigitsForSeconds = int.Parse(pref.Summary);
             }
 
-            if (!string.IsNullOrEmpty(mode))
+            if (!string.IsNullOrEmpty(defaultValue))
             {
                 SetResult(Result.Ok);
             }
