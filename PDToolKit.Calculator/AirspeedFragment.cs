@@ -158,7 +158,7 @@ namespace PDToolKit.Calculator
 			edtBankAngle.Enabled = false;
 			switch (angleType)
 			{
-				case 4: //	Enter Angle
+				case (int)PDToolkit.Tools.PansOps.AngleOfBanks.Defined: //	Enter Angle
 					edtBankAngle.Enabled = true;
 					edtBankAngle.RequestFocus();
 					break;

@@ -219,7 +219,7 @@ namespace PDToolKit.Calculator
             edtBankAngle.Enabled = false;
             switch (index)
             {
-                case 4:
+                case (int)AngleOfBanks.Defined:
                     edtBankAngle.Enabled = true;
                     edtBankAngle.RequestFocus();
                     break;

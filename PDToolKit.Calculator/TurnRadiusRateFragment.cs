@@ -40,7 +40,7 @@ namespace PDToolKit.Calculator
             spnAngleTypes = view.FindViewById<Spinner>(Resource.Id.spnAngleTypes);
             spnAngleTypes.ItemSelected += (sender, args) => CalculateBankAngle(args.Position);
 
-            spnAngleTypes.SetSelection(4);
+            spnAngleTypes.SetSelection((int)PDToolkit.Tools.PansOps.AngleOfBanks.Defined);
             for (int i = 0; i < spnAngleTypes.Count; i++)
             {
                 if (spnAngleTypes.GetItemAtPosition(i).ToString() == BankAngle.ToString())
@@ -82,7 +82,7 @@ namespace PDToolKit.Calculator
             var altitude = Altitude;
 
             edtBankAngle.Enabled = false;
-            if (angleType == 4)
+            if (angleType == (int)PDToolkit.Tools.PansOps.AngleOfBanks.Defined)
             {
                 edtBankAngle.Enabled = true;
                 edtBankAngle.RequestFocus();
