@@ -44,7 +44,6 @@ namespace PDToolKit.Calculator
             SettingActivity settings = new SettingActivity();
             settings.LoadPreferences(this);             
             
-            HomeFragment homeFragment = new HomeFragment();
             SelectItem(_SelectedTool); 
 
         }

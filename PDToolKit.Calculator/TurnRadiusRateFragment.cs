@@ -79,7 +79,6 @@ namespace PDToolKit.Calculator
         private void CalculateBankAngle(int angleType)
         {
             var angle = (SimpleAngle)BankAngle;
-            var altitude = Altitude;
 
             edtBankAngle.Enabled = false;
             if (angleType == (int)PDToolkit.Tools.PansOps.AngleOfBanks.Defined)
