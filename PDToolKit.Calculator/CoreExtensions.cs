@@ -20,7 +20,7 @@ namespace PDToolKit.Calculator
             return CustomFormat.ToString("{{0:f{0}}}", decimalDigits, value);
         }
 
-        public static HorizontalDistance ConvertTo2(this HorizontalDistance distance, HorizontalUnits unitTo)
+        public static HorizontalDistance ConvertedTo(this HorizontalDistance distance, HorizontalUnits unitTo)
         {
             var dist = (HorizontalDistance)distance.ConvertTo(unitTo);
             dist.Units = unitTo;
@@ -28,7 +28,7 @@ namespace PDToolKit.Calculator
             return dist;
         }
 
-        public static VerticalDistance ConvertTo2(this VerticalDistance distance, VerticalUnits unitTo)
+        public static VerticalDistance ConvertedTo(this VerticalDistance distance, VerticalUnits unitTo)
         {
             var dist = (VerticalDistance)distance.ConvertTo(unitTo);
             dist.Units = unitTo;
@@ -36,7 +36,7 @@ namespace PDToolKit.Calculator
             return dist;
         }
 
-        public static Speed ConvertTo2(this Speed speed, SpeedUnits unitTo)
+        public static Speed ConvertedTo(this Speed speed, SpeedUnits unitTo)
         {
             var spd = (Speed)speed.ConvertTo(unitTo);
             spd.Units = unitTo;

@@ -97,8 +97,8 @@ namespace PDToolKit.Calculator
                 var tas = (turnRadiusFrag.Tas.Value / 3600);
                 if (calculationMode == DmeCalculationMode.PansOps)
                 {
-                    var dmeTol = DmeDmeRnav.GetPansOpsDmeTolerance(nominalDistance).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
-                    var dmeSlantRange = DmeDmeRnav.GetPansOpsDmeSlantRange(nominalDistance, aircraftHeight).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                    var dmeTol = DmeDmeRnav.GetPansOpsDmeTolerance(nominalDistance).ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                    var dmeSlantRange = DmeDmeRnav.GetPansOpsDmeSlantRange(nominalDistance, aircraftHeight).ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
                     this.txtSlantRange.Text = (string)(nominalDistance - dmeSlantRange);
                     this.txtDmeTolerance.Text = (string)dmeTol;
                     this.txtGroundDistance.Text = (string)dmeSlantRange;
@@ -125,17 +125,17 @@ namespace PDToolKit.Calculator
                         edtAircraftOutboundDistance.Text = (string)Vt;
                     }
 
-                    PDToolkit.Geometry.HorizontalDistance ldmeo = DmeDmeRnav.GetPansOpsDmeLimitingOutboundDistance(dmeSlantRange, Vt, (PDToolkit.Geometry.HorizontalDistance)this.edtAircraftTurnRadius.Text, aircraftHeight).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
-                    PDToolkit.Geometry.HorizontalDistance hBarIndicator = DmeDmeRnav.GetPansOpsDmeHorizontalOutboundDistance(ldmeo, aircraftHeight).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                    PDToolkit.Geometry.HorizontalDistance ldmeo = DmeDmeRnav.GetPansOpsDmeLimitingOutboundDistance(dmeSlantRange, Vt, (PDToolkit.Geometry.HorizontalDistance)this.edtAircraftTurnRadius.Text, aircraftHeight).ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                    PDToolkit.Geometry.HorizontalDistance hBarIndicator = DmeDmeRnav.GetPansOpsDmeHorizontalOutboundDistance(ldmeo, aircraftHeight).ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
                     this.txtLimitingDistance.Text = (string)ldmeo;
                     this.txtHLimitingDistance.Text = (string)hBarIndicator;
                 }
                 else
                 {
                     PDToolkit.Geometry.HorizontalDistance slantRange;
-                    this.txtDmeTolerance.Text = (string)DmeDmeRnav.GetTerpsDmeTolerance(nominalDistance).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
-                    this.txtGroundDistance.Text = (string)(slantRange = DmeDmeRnav.GetTerpsDmeSlantRange(nominalDistance, aircraftHeight).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits));
-                    this.txtSlantRange.Text = (string)(nominalDistance - slantRange).ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                    this.txtDmeTolerance.Text = (string)DmeDmeRnav.GetTerpsDmeTolerance(nominalDistance).ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                    this.txtGroundDistance.Text = (string)(slantRange = DmeDmeRnav.GetTerpsDmeSlantRange(nominalDistance, aircraftHeight).ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits));
+                    this.txtSlantRange.Text = (string)(nominalDistance - slantRange).ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
                     this.edtAircraftOutboundDistance.Text = this.txtVt.Text = "0";
                     this.txtLimitingDistance.Text = this.txtHLimitingDistance.Text = "0";
                 }

@@ -254,19 +254,19 @@ namespace PDToolKit.Calculator
                 mdCal.RollInTime = 5;
                 mdCal.CalculateValues();
 
-                txtRadiusOfTurnA.Text = mdCal.RadiusOfTurn_WP_A.ConvertTo2(HorizontalDistance.DefaultUnits);
+                txtRadiusOfTurnA.Text = mdCal.RadiusOfTurn_WP_A.ConvertedTo(HorizontalDistance.DefaultUnits);
                 txtRateOfTurnA.Text = mdCal.RateOfTurn_WP_A;
-                txtTurnInitDistanceA.Text = mdCal.TurnInitiationDistance_WP_A.ConvertTo2(HorizontalDistance.DefaultUnits);
-                txtRollOutDistanceA.Text = mdCal.RollOutDistance.ConvertTo2(HorizontalDistance.DefaultUnits);
-                txtMinStabDistanceA.Text = mdCal.StabilizationDistanceA.ConvertTo2(HorizontalDistance.DefaultUnits);
+                txtTurnInitDistanceA.Text = mdCal.TurnInitiationDistance_WP_A.ConvertedTo(HorizontalDistance.DefaultUnits);
+                txtRollOutDistanceA.Text = mdCal.RollOutDistance.ConvertedTo(HorizontalDistance.DefaultUnits);
+                txtMinStabDistanceA.Text = mdCal.StabilizationDistanceA.ConvertedTo(HorizontalDistance.DefaultUnits);
 
-                txtRadiusOfTurnB.Text = mdCal.RadiusOfTurn_WP_B.ConvertTo2(HorizontalDistance.DefaultUnits);
+                txtRadiusOfTurnB.Text = mdCal.RadiusOfTurn_WP_B.ConvertedTo(HorizontalDistance.DefaultUnits);
                 txtRateOfTurnB.Text = mdCal.RateOfTurn_WP_B;
-                txtTurnInitDistanceB.Text = mdCal.TurnInitiationDistance_WP_B.ConvertTo2(HorizontalDistance.DefaultUnits);
-                txtRollInDistanceB.Text = mdCal.RollInDistance.ConvertTo2(HorizontalDistance.DefaultUnits);
-                txtMinStabDistanceB.Text = mdCal.StabilizationDistanceB.ConvertTo2(HorizontalDistance.DefaultUnits);
+                txtTurnInitDistanceB.Text = mdCal.TurnInitiationDistance_WP_B.ConvertedTo(HorizontalDistance.DefaultUnits);
+                txtRollInDistanceB.Text = mdCal.RollInDistance.ConvertedTo(HorizontalDistance.DefaultUnits);
+                txtMinStabDistanceB.Text = mdCal.StabilizationDistanceB.ConvertedTo(HorizontalDistance.DefaultUnits);
 
-                txtMinimumDistance.Text = mdCal.MinimumDistance.ConvertTo2(HorizontalDistance.DefaultUnits);
+                txtMinimumDistance.Text = mdCal.MinimumDistance.ConvertedTo(HorizontalDistance.DefaultUnits);
                 
             }
             catch (Exception)

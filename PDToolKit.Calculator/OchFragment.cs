@@ -143,38 +143,38 @@ namespace PDToolKit.Calculator
                 _Och.AirfieldElevation = (VerticalDistance)edtRunwayElevation.Text;
                 _Och.GlidePath = (Angle)edtGlidePath.Text;
 
-                txtRadioA.Text = _Och.RadioA.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtRadioMarginA.Text = _Och.RadioMarginA.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureA.Text = _Och.PressureA.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureMarginA.Text = _Och.PressureMarginA.ConvertTo2(VerticalDistance.DefaultUnits);
+                txtRadioA.Text = _Och.RadioA.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtRadioMarginA.Text = _Och.RadioMarginA.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureA.Text = _Och.PressureA.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureMarginA.Text = _Och.PressureMarginA.ConvertedTo(VerticalDistance.DefaultUnits);
                 txtRadioAltA.Text = _Och.CatA_RadioAltimeter;
                 txtPressureAltA.Text = _Och.CatA_PressureAltimeter;
 
-                txtRadioB.Text = _Och.RadioB.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtRadioMarginB.Text = _Och.RadioMarginB.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureB.Text = _Och.PressureB.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureMarginB.Text = _Och.PressureMarginB.ConvertTo2(VerticalDistance.DefaultUnits);
+                txtRadioB.Text = _Och.RadioB.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtRadioMarginB.Text = _Och.RadioMarginB.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureB.Text = _Och.PressureB.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureMarginB.Text = _Och.PressureMarginB.ConvertedTo(VerticalDistance.DefaultUnits);
                 txtRadioAltB.Text = _Och.CatB_RadioAltimeter;
                 txtPressureAltB.Text = _Och.CatB_PressureAltimeter;
 
-                txtRadioC.Text = _Och.RadioC.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtRadioMarginC.Text = _Och.RadioMarginC.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureC.Text = _Och.PressureC.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureMarginC.Text = _Och.PressureMarginC.ConvertTo2(VerticalDistance.DefaultUnits);
+                txtRadioC.Text = _Och.RadioC.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtRadioMarginC.Text = _Och.RadioMarginC.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureC.Text = _Och.PressureC.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureMarginC.Text = _Och.PressureMarginC.ConvertedTo(VerticalDistance.DefaultUnits);
                 txtRadioAltC.Text = _Och.CatC_RadioAltimeter;
                 txtPressureAltC.Text = _Och.CatC_PressureAltimeter;
 
-                txtRadioD.Text = _Och.RadioD.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtRadioMarginD.Text = _Och.RadioMarginD.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureD.Text = _Och.PressureD.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureMarginD.Text = _Och.PressureMarginD.ConvertTo2(VerticalDistance.DefaultUnits);
+                txtRadioD.Text = _Och.RadioD.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtRadioMarginD.Text = _Och.RadioMarginD.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureD.Text = _Och.PressureD.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureMarginD.Text = _Och.PressureMarginD.ConvertedTo(VerticalDistance.DefaultUnits);
                 txtRadioAltD.Text = _Och.CatD_RadioAltimeter;
                 txtPressureAltD.Text = _Och.CatD_PressureAltimeter;
 
-                txtRadioH.Text = _Och.RadioH.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtRadioMarginH.Text = _Och.RadioMarginH.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureH.Text = _Och.PressureH.ConvertTo2(VerticalDistance.DefaultUnits);
-                txtPressureMarginH.Text = _Och.PressureMarginH.ConvertTo2(VerticalDistance.DefaultUnits);
+                txtRadioH.Text = _Och.RadioH.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtRadioMarginH.Text = _Och.RadioMarginH.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureH.Text = _Och.PressureH.ConvertedTo(VerticalDistance.DefaultUnits);
+                txtPressureMarginH.Text = _Och.PressureMarginH.ConvertedTo(VerticalDistance.DefaultUnits);
                 txtRadioAltH.Text = _Och.CatH_RadioAltimeter;
                 txtPressureAltH.Text = _Och.CatH_PressureAltimeter;
             }

@@ -100,7 +100,7 @@ namespace PDToolKit.Calculator
                     (SimpleAngle)edtTurnAngleB.Text
                 );
 
-                txtTrd.Text = trd.ConvertTo2(HorizontalDistance.DefaultUnits);
+                txtTrd.Text = trd.ConvertedTo(HorizontalDistance.DefaultUnits);
             }
             catch (Exception ) 
             {

@@ -200,10 +200,10 @@ namespace PDToolKit.Calculator
                     windSpiral.AngleOfBank = (PDToolkit.Geometry.SimpleAngle)Convert.ToDouble(edtBankAngle.Text);
                 }
 
-                this.txtETheta.Text = (string)windSpiral.E.ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
-                this.txtTurnRadius.Text = (string)windSpiral.r.ConvertTo2(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                this.txtETheta.Text = (string)windSpiral.E.ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
+                this.txtTurnRadius.Text = (string)windSpiral.r.ConvertedTo(PDToolkit.Geometry.HorizontalDistance.DefaultUnits);
                 this.txtTurnRate.Text = windSpiral.R.ToString();
-                this.txtV.Text = (string)windSpiral.V.ConvertTo2(PDToolkit.Geometry.Speed.DefaultUnits);
+                this.txtV.Text = (string)windSpiral.V.ConvertedTo(PDToolkit.Geometry.Speed.DefaultUnits);
                 this.txtv.Text = windSpiral.v.Value.ToString(PDToolkit.Geometry.Speed.NumberDecimalDigits);
                 this.txtwPsec.Text = windSpiral.wPerSecond.ToString(PDToolkit.Geometry.Speed.NumberDecimalDigits);
             }
