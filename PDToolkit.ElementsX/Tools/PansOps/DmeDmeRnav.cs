@@ -216,7 +216,7 @@ namespace PDToolkit.Tools.PansOps
             {
                 st.ChangeTo(HorizontalUnits.Kilometres);
             }
-            HorizontalDistance fte = GetFlightToleranceError();
+            HorizontalDistance fte = GetFlightTechnicalError();
             _Fte = fte;
             if (_IsMetric)
             {
@@ -368,7 +368,7 @@ namespace PDToolkit.Tools.PansOps
         /// Gets the fte value according to the combination of chosen Navigation specification and Phase of Flight
         /// </summary>
         /// <returns></returns>
-        private HorizontalDistance GetFlightToleranceError()
+        private HorizontalDistance GetFlightTechnicalError()
         {
             HorizontalDistance fte = new HorizontalDistance(0);
             switch (_NavigationSpecification)

@@ -75,9 +75,9 @@ namespace PDToolkit.Tools.PansOps
         {
             if(_AngleOfMaSurface <= 0|| _GlidePath.Value <= 0)
                 {return;}
-            double mCotanX, tempTanSlopeAngle, mCotanT;
-            tempTanSlopeAngle = Math.Atan(_AngleOfMaSurface / 100);
-            mCotanX = 1 / Math.Tan(tempTanSlopeAngle);
+            double mCotanX, slopeAngle, mCotanT;
+            slopeAngle = Math.Atan(_AngleOfMaSurface / 100);
+            mCotanX = 1 / Math.Tan(slopeAngle);
             mCotanT = 1 / Math.Tan(_GlidePath.Radians);
             
             _ObstacleHeightCatAD  = ((_HeightOfMaObs * mCotanX) + (VerticalDistance)(_DistanceThresholdToZCatAD + _RangeObstacleThr)) /
